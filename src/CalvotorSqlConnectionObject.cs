@@ -1,0 +1,649 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.IO;
+using System.Windows.Forms;
+using System.Collections;
+
+namespace Cynozo.HI.Adapter
+{
+    /// <summary>
+    /// Severity passed to P2kGeneralUtils.ShowErrorMessage.
+    /// </summary>
+    public enum eErrroLevel
+    {
+        Hint,
+        Warning,
+        Error
+    }
+
+    /// <summary>
+    /// Summary description for CalvotorSqlConnectionObject.
+    /// </summary>
+    public static class CalvotorSqlConnectionObject
+    {
+        // For get connection string
+        public static string ConnectionString;
+        public static string InitialCatalog;
+
+        public static SqlConnection connection = null;
+        public static SqlTransaction transaction = null;
+
+        public static string sCreateDatabaseDataPathFile;
+        public static string sCreateTablePathFile;
+        public static string sConvertDataPathFile;
+        public static string sUpdateDataPathFile;
+
+
+        /// <summary>
+        /// To Create a sql connection string
+        /// </summary>		
+        public static string BuildConnectionString(string datasource, string catalog, bool intergratedSecutity, string username, string password)
+        {
+
+            SqlConnectionStringBuilder connectionString = new SqlConnectionStringBuilder();
+            connectionString.DataSource = datasource;
+            connectionString.InitialCatalog = catalog;
+
+            // With integrated security the Windows account is used, so the user name and password
+            // are cleared and never carried into the stored string.
+            if (intergratedSecutity)
+            {
+                connectionString.IntegratedSecurity = true;
+                connectionString.UserID = "";
+                connectionString.Password = "";
+            }
+            else
+            {
+                connectionString.IntegratedSecurity = false;
+                connectionString.UserID = username;
+                connectionString.Password = password;
+            }
+
+            // The built string is also stored, because the parameterless OpenConection overloads
+            // and every method built on them read the static ConnectionString.
+            CalvotorSqlConnectionObject.ConnectionString = connectionString.ConnectionString;
+            return connectionString.ConnectionString;
+        }
+
+        public static bool CheckConnection(string datasource, string catalog, bool intergratedSecutity, string username, string password)
+        {
+            // Building the test string also overwrites the static ConnectionString, even when the
+            // test then fails.
+            SqlConnection con = new SqlConnection(BuildConnectionString(datasource, catalog, intergratedSecutity, username, password));
+            try
+            {
+                con.Open();
+                return true;
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show(e.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return false;
+            }
+        }
+
+        public static void OpenConectionTransaction()
+        {
+            connection = new SqlConnection(ConnectionString);
+            connection.Open();
+            // This drops the reference to any earlier transaction without committing or rolling it
+            // back.
+            transaction = null;
+        }
+
+        public static SqlConnection OpenConection()
+        {
+            SqlConnection conn = new SqlConnection(ConnectionString);
+            conn.Open();
+            return conn;
+        }
+
+        public static SqlConnection OpenConection(string connString)
+        {
+            SqlConnection conn = new SqlConnection(connString);
+            conn.Open();
+            return conn;
+        }
+
+        public static void CloseConectionTransaction()
+        {
+            // An open transaction is rolled back before closing, so nothing left pending on the
+            // connection is committed.
+            if (transaction != null)
+            {
+                Rollback();
+            }
+            connection.Close();
+        }
+
+        public static void StartNewTransaction(SqlConnection aConnection)
+        {
+            // ReadUncommitted lets reads inside the script see uncommitted changes made by other
+            // sessions. The name is passed to SQL Server as the transaction name.
+            transaction = aConnection.BeginTransaction(IsolationLevel.ReadUncommitted, "TRANSACTION");
+        }
+
+        public static void Commit()
+        {
+            if (transaction != null)
+            {
+                transaction.Commit();
+                // The static is cleared so later commands stop attaching a finished transaction
+                // and so Commit or Rollback run at most once for it.
+                transaction = null;
+            }
+        }
+
+        public static void Rollback()
+        {
+            if (transaction != null)
+            {
+                transaction.Rollback();
+                transaction = null;
+            }
+        }
+
+        // return one value in result		
+        public static object ReturnSingleField(string aSqlStr)
+        {
+            SqlConnection conn = OpenConection();
+            SqlCommand cm = new SqlCommand(aSqlStr, conn);
+            object obj = cm.ExecuteScalar();
+            // DBNull is turned into null, so callers get null both for a NULL value and for an
+            // empty result set.
+            if (obj == System.DBNull.Value) obj = null;
+            if (conn.State == ConnectionState.Open) conn.Close();
+            return obj;
+        }
+
+        // return one value in result		
+        public static object ReturnSingleField(string aSqlStr, int aTimeOut)
+        {
+            SqlConnection conn = OpenConection();
+            SqlCommand cm = new SqlCommand(aSqlStr, conn);
+            cm.CommandTimeout = aTimeOut;
+            object obj = cm.ExecuteScalar();
+            if (obj == System.DBNull.Value) obj = null;
+            if (conn.State == ConnectionState.Open) conn.Close();
+            return obj;
+        }
+
+        // return one value in result		
+        public static object ReturnSingleField(string aSqlStr, SqlConnection aConnection)
+        {
+            try
+            {
+                SqlCommand cm = new SqlCommand(aSqlStr, aConnection);
+                // Commands must join the shared transaction while one is open on this connection;
+                // SQL Server rejects a command on a connection with a pending transaction if the
+                // command does not carry it.
+                if (transaction != null) cm.Transaction = transaction;
+                // A timeout of 0 lets script batches run with no time limit.
+                cm.CommandTimeout = 0;
+
+                object obj = cm.ExecuteScalar();
+                if (obj == System.DBNull.Value) obj = null;
+                return obj;
+            }
+            catch (Exception e)
+            {
+                P2kGeneralUtils.ShowErrorMessage(e.Message + Environment.NewLine + aSqlStr, eErrroLevel.Error);
+                return null;
+            }
+        }
+
+        public static DataTable ReturnDataTable(string aSqlStr)
+        {
+            try
+            {
+                SqlConnection conn = OpenConection();
+                if (conn != null)
+                {
+                    SqlCommand cm = new SqlCommand(aSqlStr, conn);
+                    SqlDataAdapter da = new SqlDataAdapter(cm);
+                    DataTable foundRows = new DataTable();
+                    da.Fill(foundRows);
+                    if (conn.State == ConnectionState.Open) conn.Close();
+                    return foundRows;
+                }
+                return null;
+            }
+            catch { return null; }
+        }
+
+        public static DataTable ReturnDataTable(string aSqlStr, SqlConnection aConnection)
+        {
+            try
+            {
+                if (aConnection != null)
+                {
+                    SqlCommand cm = new SqlCommand(aSqlStr, aConnection);
+                    if (transaction != null) cm.Transaction = transaction;
+                    SqlDataAdapter da = new SqlDataAdapter(cm);
+                    DataTable foundRows = new DataTable();
+                    da.Fill(foundRows);
+                    return foundRows;
+                }
+                return null;
+            }
+            catch { return null; }
+        }
+
+        public static bool RunNonQuery(string aSqlStr, int aTimeOut)
+        {
+            try
+            {
+                SqlConnection conn = OpenConection();
+                SqlCommand cm = new SqlCommand(aSqlStr, conn);
+                // The shared transaction belongs to a different connection than the one just
+                // opened, so attaching it here fails whenever a transaction is open, and the error
+                // is shown and false returned.
+                if (transaction != null) cm.Transaction = transaction;
+
+                cm.CommandTimeout = aTimeOut;
+                cm.ExecuteNonQuery();
+                if (conn.State == ConnectionState.Open) conn.Close();
+                return true;
+            }
+            catch (Exception e)
+            {
+                P2kGeneralUtils.ShowErrorMessage(e.Message + Environment.NewLine + aSqlStr, eErrroLevel.Error);
+                return false;
+            }
+        }
+
+        public static bool RunNonQuery(string aSqlStr)
+        {
+            try
+            {
+                SqlConnection conn = OpenConection();
+                SqlCommand cm = new SqlCommand(aSqlStr, conn);
+                // As in the overload above, attaching a transaction from another connection makes
+                // the command fail whenever the shared transaction is open.
+                if (transaction != null) cm.Transaction = transaction;
+                cm.CommandTimeout = 0;
+                cm.ExecuteNonQuery();
+                if (conn.State == ConnectionState.Open) conn.Close();
+                return true;
+            }
+            catch (Exception e)
+            {
+                P2kGeneralUtils.ShowErrorMessage(e.Message + Environment.NewLine + aSqlStr, eErrroLevel.Error);
+                return false;
+            }
+        }
+
+        public static bool RunNonQuery(string aSqlStr, SqlConnection aConnection)
+        {
+            try
+            {
+                SqlCommand cm = new SqlCommand(aSqlStr, aConnection);
+                if (transaction != null) cm.Transaction = transaction;
+                cm.CommandTimeout = 0;
+                cm.ExecuteNonQuery();
+                return true;
+            }
+            catch (Exception e)
+            {
+                P2kGeneralUtils.ShowErrorMessage(e.Message + Environment.NewLine + aSqlStr, eErrroLevel.Error);
+                return false;
+            }
+        }
+
+        // To create Database by install files
+        public static bool ConvertDatabase(bool bRunConvert)
+        {
+            try
+            {
+                // When bRunConvert is false and the TContacts table already exists, the database
+                // counts as set up and no scripts run.
+                if (!bRunConvert && CheckForInit()) return true;
+                //1. Create Table structure
+                String sPathFile = sCreateTablePathFile;
+                if (sPathFile == null || sPathFile == "")
+                    sPathFile = System.AppDomain.CurrentDomain.BaseDirectory + @"Database Script\PracnetSQLCreateTable.sql";
+
+                StreamReader sr = File.OpenText(sPathFile);
+                String str = sr.ReadLine();
+                String strTemp = "";
+                ArrayList arrSqlStr = new ArrayList();
+                while (str != null)
+                {
+                    // A line that is only GO, in any case and with surrounding spaces, ends the
+                    // current batch. GO is a client-side separator, not a T-SQL statement, so it
+                    // is never sent to the server.
+                    if (str.ToUpper().Trim() == "GO")
+                    {
+                        strTemp = strTemp.Trim();
+                        // Runs of spaces are collapsed until no double space is left. For example,
+                        // five spaces become three, then two, then one. String literals inside the
+                        // batch are changed in the same way.
+                        for (; ; )
+                        {
+                            if (strTemp.IndexOf("  ") <= -1)
+                                break;
+                            strTemp = strTemp.Replace("  ", " ");
+                        }
+
+                        // Tabs are replaced only after the spaces are collapsed, so a tab next to
+                        // a space leaves a double space behind.
+                        strTemp = strTemp.Replace("\t", " ");
+                        if (strTemp != "") arrSqlStr.Add(strTemp);
+                        strTemp = "";
+                    }
+                    else if (str.Trim().StartsWith("--") || str.Trim().StartsWith("/*") || str.Trim() == "")
+                    {
+                        // Nothing;
+                    }
+                    else
+                    {
+                        strTemp = strTemp + Environment.NewLine + str;
+                    }
+                    str = sr.ReadLine();
+                }
+                sr.Close();
+                // Text after the last GO still forms a final batch.
+                if (strTemp != "") arrSqlStr.Add(strTemp);
+
+                SqlConnection conn = OpenConection();
+                StartNewTransaction(conn);
+                foreach (object obj in arrSqlStr)
+                {
+                    try
+                    {
+                        // Batches shorter than four characters throw here; in ConvertDatabase,
+                        // RunFileSql and UpdateDatabase that exception is caught below, the shared
+                        // transaction is rolled back and the method returns false.
+                        if (obj.ToString().Substring(0, 4).ToUpper() == "EXEC")
+                        {
+                            // A scalar result of "0" from an EXEC batch counts as failure.
+                            // Returning at this point skips both Rollback and Commit, so the
+                            // shared transaction stays open on a connection that is never closed.
+                            object obj1 = ReturnSingleField(obj.ToString(), conn);
+                            if (obj1 != null && obj1.ToString() == "0")
+                            {
+                                P2kGeneralUtils.ShowErrorMessage(Environment.NewLine + obj.ToString(), eErrroLevel.Error);
+                                return false;
+                            }
+                        }
+                        else
+                        {
+                            // RunNonQuery reports its own errors and returns false without
+                            // throwing, so a failed statement shows a message but the loop goes on
+                            // and the batch is still committed with the others.
+                            RunNonQuery(obj.ToString(), conn);
+                        }
+                        // Keeps the Windows Forms UI responsive between batches. It also lets
+                        // other UI events run, and those may touch the static connection state.
+                        Application.DoEvents();
+                    }
+                    catch (Exception e)
+                    {
+                        P2kGeneralUtils.ShowErrorMessage(e.Message + Environment.NewLine + obj.ToString(), eErrroLevel.Error);
+                        Rollback();
+                        return false;
+                    }
+                }
+                // The create-table batches are committed before UpdateDatabase starts, because
+                // UpdateDatabase replaces the static transaction with one of its own.
+                Commit();
+
+
+                // Update for database
+                UpdateDatabase();
+
+                // Convert data 
+                sPathFile = sConvertDataPathFile;
+                if (sPathFile == null || sPathFile == "")
+                    sPathFile = System.AppDomain.CurrentDomain.BaseDirectory + @"Database Script\PracnetSQLConvertData.sql";
+
+                sr = File.OpenText(sPathFile);
+                str = sr.ReadLine();
+                strTemp = "";
+                arrSqlStr = new ArrayList();
+
+                while (str != null)
+                {
+                    if (str.ToUpper().Trim() == "GO")
+                    {
+                        strTemp = strTemp.Trim();
+                        for (; ; )
+                        {
+                            if (strTemp.IndexOf("  ") <= -1)
+                                break;
+                            strTemp = strTemp.Replace("  ", " ");
+                        }
+
+                        strTemp = strTemp.Replace("\t", " ");
+                        if (strTemp != "") arrSqlStr.Add(strTemp);
+                        strTemp = "";
+                    }
+                    else if (str.Trim().StartsWith("--") || str.Trim().StartsWith("/*") || str.Trim() == "")
+                    {
+                        // Nothing;
+                    }
+                    else
+                    {
+                        strTemp = strTemp + Environment.NewLine + str;
+                    }
+                    str = sr.ReadLine();
+                }
+                sr.Close();
+                if (strTemp != "") arrSqlStr.Add(strTemp);
+
+                foreach (object obj in arrSqlStr)
+                {
+                    try
+                    {
+                        if (obj.ToString().Substring(0, 4).ToUpper() == "EXEC")
+                        {
+                            // The convert script runs outside the shared transaction, each batch
+                            // on its own new connection with no timeout. Batches that ran before a
+                            // failure stay applied.
+                            object obj1 = ReturnSingleField(obj.ToString(), 0);
+                            if (obj1 != null && obj1.ToString() == "0")
+                            {
+                                P2kGeneralUtils.ShowErrorMessage(Environment.NewLine + obj.ToString(), eErrroLevel.Error);
+                                return false;
+                            }
+                        }
+                        else
+                            RunNonQuery(obj.ToString(), 0);
+                        Application.DoEvents();
+                    }
+                    catch (Exception e)
+                    {
+                        P2kGeneralUtils.ShowErrorMessage(e.Message + Environment.NewLine + obj.ToString(), eErrroLevel.Error);
+                        return false;
+                    }
+                }
+                MessageBox.Show("Database has been converted successfully!", "Convert database ", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return true;
+            }
+            catch (Exception e)
+            {
+                P2kGeneralUtils.ShowErrorMessage(e.Message, eErrroLevel.Error);
+                return false;
+            }
+        }
+
+        public static bool RunFileSql(string fileName)
+        {
+            StreamReader sr = File.OpenText(fileName);
+            String str = sr.ReadLine();
+            String strTemp = "";
+            ArrayList arrSqlStr = new ArrayList();
+            while (str != null)
+            {
+                if (str.ToUpper().Trim() == "GO")
+                {
+                    strTemp = strTemp.Trim();
+                    for (; ; )
+                    {
+                        if (strTemp.IndexOf("  ") <= -1)
+                            break;
+                        strTemp = strTemp.Replace("  ", " ");
+                    }
+
+                    strTemp = strTemp.Replace("\t", " ");
+                    if (strTemp != "") arrSqlStr.Add(strTemp);
+                    strTemp = "";
+                }
+                else if (str.Trim().StartsWith("--") || str.Trim().StartsWith("/*") || str.Trim() == "")
+                {
+                    // Nothing;
+                }
+                else
+                {
+                    strTemp = strTemp + Environment.NewLine + str;
+                }
+                str = sr.ReadLine();
+            }
+            sr.Close();
+            if (strTemp != "") arrSqlStr.Add(strTemp);
+
+            SqlConnection conn = OpenConection();
+            StartNewTransaction(conn);
+            foreach (object obj in arrSqlStr)
+            {
+                try
+                {
+                    if (obj.ToString().Substring(0, 4).ToUpper() == "EXEC")
+                    {
+                        object obj1 = ReturnSingleField(obj.ToString(), conn);
+                        if (obj1 != null && obj1.ToString() == "0")
+                        {
+                            P2kGeneralUtils.ShowErrorMessage(Environment.NewLine + obj.ToString(), eErrroLevel.Error);
+                            return false;
+                        }
+                    }
+                    else
+                    {
+                        RunNonQuery(obj.ToString(), conn);
+                    }
+                    Application.DoEvents();
+                }
+                catch (Exception e)
+                {
+                    P2kGeneralUtils.ShowErrorMessage(e.Message + Environment.NewLine + obj.ToString(), eErrroLevel.Error);
+                    Rollback();
+                    return false;
+                }
+            }
+            Commit();
+            return true;
+        }
+
+        public static bool UpdateDatabase()
+        {
+            try
+            {
+                // Convert data 
+                String sPathFile = sUpdateDataPathFile;
+                if (sPathFile == null || sPathFile == "")
+                    sPathFile = System.AppDomain.CurrentDomain.BaseDirectory + @"Database Script\PracnetSQLUpdateDB.sql";
+
+                StreamReader sr = File.OpenText(sPathFile);
+                String str = sr.ReadLine();
+                String strTemp = "";
+                ArrayList arrSqlStr = new ArrayList();
+                while (str != null)
+                {
+                    if (str.ToUpper().Trim() == "GO")
+                    {
+                        strTemp = strTemp.Trim();
+                        for (; ; )
+                        {
+                            if (strTemp.IndexOf("  ") <= -1)
+                                break;
+                            strTemp = strTemp.Replace("  ", " ");
+                        }
+
+                        strTemp = strTemp.Replace("\t", " ");
+                        if (strTemp != "") arrSqlStr.Add(strTemp);
+                        strTemp = "";
+                    }
+                    else if (str.Trim().StartsWith("--") || str.Trim().StartsWith("/*") || str.Trim() == "")
+                    {
+                        // Nothing;
+                    }
+                    else
+                    {
+                        strTemp = strTemp + Environment.NewLine + str;
+                    }
+                    str = sr.ReadLine();
+                }
+                sr.Close();
+                if (strTemp != "") arrSqlStr.Add(strTemp);
+
+
+                SqlConnection conn = OpenConection();
+                StartNewTransaction(conn);
+                foreach (object obj in arrSqlStr)
+                {
+                    try
+                    {
+                        if (obj.ToString().Substring(0, 4).ToUpper() == "EXEC")
+                        {
+                            object obj1 = ReturnSingleField(obj.ToString(), conn);
+                            if (obj1 != null && obj1.ToString() == "0")
+                            {
+                                P2kGeneralUtils.ShowErrorMessage(Environment.NewLine + obj.ToString(), eErrroLevel.Error);
+                                return false;
+                            }
+                        }
+                        else
+                        {
+                            RunNonQuery(obj.ToString(), conn);
+                        }
+                        Application.DoEvents();
+                    }
+                    catch (Exception e)
+                    {
+                        P2kGeneralUtils.ShowErrorMessage(e.Message + Environment.NewLine + obj.ToString(), eErrroLevel.Error);
+                        Rollback();
+                        return false;
+                    }
+                }
+                Commit();
+                return true;
+            }
+            catch
+            {
+                // Any error, such as a missing script file, comes back as false with no message.
+                return false;
+            }
+        }
+
+        private static bool CheckForInit()
+        {
+            try
+            {
+                // The (int) cast matches the Int32 returned by count(*). If the query fails,
+                // ReturnSingleField throws, which is caught below and treated as not initialised.
+                if ((int)ReturnSingleField("select count(*) from sysobjects where type = 'U' and name = 'TContacts'") > 0) return true;
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show(e.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+            return false;
+        }
+    }
+
+    public enum eHIAuthenticateMode
+    {
+        Manual,
+        Trusted,
+        Fixed
+    }
+
+    internal enum P2kType
+    {
+        Patient,
+        Addressbook,
+        Doctor
+    }
+}

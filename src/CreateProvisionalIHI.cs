@@ -1,0 +1,98 @@
+using System;
+using Cynozo.HI.Proxies;
+using Cynozo.Common;
+using Cynozo.HI.Services;
+using Talmevik.Core.Dal;
+using Talmevik.Core.Dal.XPA;
+using System.ServiceModel;
+using System.Security.Cryptography.X509Certificates;
+
+namespace Cynozo.HI.Adapter
+{
+    class CreateProvisionalIHI
+    {
+        ConsumerCreateProvisionalIHIClient client;
+        ProductType product;
+        QualifiedId user;
+
+        public CreateProvisionalIHI()
+        {
+            HISetting setting = HISetting.Instance;
+            product = new ProductType()
+            {
+                platform = "Windows XP SP3",
+                productName = HICommon.ProductName,
+                productVersion = HICommon.ProductVersion,
+                vendor = new QualifiedId()
+                {
+                    id = setting.HIVendorID,
+                    qualifier = setting.HIVendorQualifier
+                }
+            };
+
+            user = new QualifiedId()
+            {
+                id = setting.HIUserID,
+                qualifier = setting.HIUserQualifier,
+
+            };
+            // The signing and encryption certificates are loaded once here, so settings changed
+            // later are not seen by this instance.
+            client = new ConsumerCreateProvisionalIHIClient(new Uri(setting.HIURI), product, user,
+                setting.GetSigningCert(true), setting.GetEncryptionCert(true));
+        }
+
+        /// <summary>
+        /// DateTime.Parse throws FormatException on an unparseable dateOfBirth, and that happens
+        /// before the try block, so the caller sees it.
+        /// </summary>
+        public createProvisionalIHIResponse CreateNewProvisionalIHI(string familyName, string givenName, string dateOfBirth, string sex)
+        {
+            createProvisionalIHI createProvisionalIHI = new createProvisionalIHI()
+            {
+                sex = validateSexType(sex),
+                dateOfBirth = DateTime.Parse(dateOfBirth),
+                familyName = familyName,
+                givenName = givenName
+            };
+            createProvisionalIHIResponse provIHIResponse = new createProvisionalIHIResponse();
+            // Service faults and other exceptions are caught here, and the caller then gets the
+            // empty response built above rather than an exception.
+            try
+            {
+                provIHIResponse = client.CreateProvisionalIHI(createProvisionalIHI);
+            }
+            catch (FaultException<ServiceMessagesType> ex)
+            {
+                string message = ex.Detail.serviceMessage;  
+            }
+            catch (Exception ex)
+            {
+                string message = ex.Message;
+            }
+
+            return provIHIResponse;
+        }
+
+        /// <summary>
+        /// Maps a one letter code to SexType. Matching is case sensitive, so "f" or null falls to
+        /// the default and is sent as the same value as "F".
+        /// </summary>
+        public SexType validateSexType(string sexType)
+        {
+            switch (sexType)
+            {
+                case "F":
+                    return SexType.Item;
+                case "M":
+                    return SexType.Item2;
+                case "I":
+                    return SexType.Item1;
+                case "N":
+                    return SexType.Item3;
+                default:
+                    return SexType.Item;
+            }
+        }
+    }
+}
