@@ -3,7 +3,6 @@ using Cynozo.HI.Proxies;
 using Cynozo.Common;
 using Cynozo.HI.Services;
 using Talmevik.Core.Dal;
-using Talmevik.Core.Dal.XPA;
 using System.ServiceModel;
 using System.Security.Cryptography.X509Certificates;
 
@@ -43,8 +42,8 @@ namespace Cynozo.HI.Adapter
         }
 
         /// <summary>
-        /// DateTime.Parse throws FormatException on an unparseable dateOfBirth, and that happens
-        /// before the try block, so the caller sees it.
+        /// DateTime.Parse throws FormatException on an unparseable dateOfBirth, and the caller
+        /// sees it.
         /// </summary>
         public createProvisionalIHIResponse CreateNewProvisionalIHI(string familyName, string givenName, string dateOfBirth, string sex)
         {
@@ -55,21 +54,8 @@ namespace Cynozo.HI.Adapter
                 familyName = familyName,
                 givenName = givenName
             };
-            createProvisionalIHIResponse provIHIResponse = new createProvisionalIHIResponse();
-            // Service faults and other exceptions are caught here, and the caller then gets the
-            // empty response built above rather than an exception.
-            try
-            {
-                provIHIResponse = client.CreateProvisionalIHI(createProvisionalIHI);
-            }
-            catch (FaultException<ServiceMessagesType> ex)
-            {
-                string message = ex.Detail.serviceMessage;  
-            }
-            catch (Exception ex)
-            {
-                string message = ex.Message;
-            }
+            // Service faults and other exceptions reach the caller, which reports them.
+            createProvisionalIHIResponse provIHIResponse = client.CreateProvisionalIHI(createProvisionalIHI);
 
             return provIHIResponse;
         }
@@ -83,15 +69,15 @@ namespace Cynozo.HI.Adapter
             switch (sexType)
             {
                 case "F":
-                    return SexType.Item;
+                    return SexType.F;
                 case "M":
-                    return SexType.Item2;
+                    return SexType.M;
                 case "I":
-                    return SexType.Item1;
+                    return SexType.I;
                 case "N":
-                    return SexType.Item3;
+                    return SexType.N;
                 default:
-                    return SexType.Item;
+                    return SexType.F;
             }
         }
     }

@@ -3,7 +3,6 @@ using Cynozo.HI.Proxies;
 using Cynozo.Common;
 using Cynozo.HI.Services;
 using Talmevik.Core.Dal;
-using Talmevik.Core.Dal.XPA;
 using System.ServiceModel;
 using System.Security.Cryptography.X509Certificates;
 
@@ -42,8 +41,7 @@ namespace Cynozo.HI.Adapter
         }
 
         /// <summary>
-        /// The date of birth is parsed outside the try block, so bad input throws to the caller
-        /// instead of returning an empty response.
+        /// Bad input in the date of birth throws to the caller.
         /// </summary>
         public createUnverifiedIHIResponse CreateNewUnverifiedIHI(string familyName, string givenName, string dateOfBirth, string sex)
         {
@@ -56,21 +54,8 @@ namespace Cynozo.HI.Adapter
             // than holding a null entry.
             if (givenName != null)
                 req.givenName = new string[] { givenName };
-            createUnverifiedIHIResponse unverIHIResponse = new createUnverifiedIHIResponse();
-            // Faults are swallowed, so on failure the caller receives the empty response created
-            // just above.
-            try
-            {
-                unverIHIResponse = client.CreateUnverifiedIHI(req);
-            }
-            catch (FaultException<ServiceMessagesType> ex)
-            {
-                string message = ex.Detail.serviceMessage;
-            }
-            catch (Exception ex)
-            {
-                string message = ex.Message;
-            }
+            // Service faults and other exceptions reach the caller, which reports them.
+            createUnverifiedIHIResponse unverIHIResponse = client.CreateUnverifiedIHI(req);
 
             return unverIHIResponse;
         }
@@ -84,15 +69,15 @@ namespace Cynozo.HI.Adapter
             switch (sexType)
             {
                 case "F":
-                    return SexType.Item;
+                    return SexType.F;
                 case "M":
-                    return SexType.Item2;
+                    return SexType.M;
                 case "I":
-                    return SexType.Item1;
+                    return SexType.I;
                 case "N":
-                    return SexType.Item3;
+                    return SexType.N;
                 default:
-                    return SexType.Item;
+                    return SexType.F;
             }
         }
     }

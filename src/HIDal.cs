@@ -3,13 +3,11 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using HIWebService.LogService;
 using System.Linq;
 using System.Runtime.Serialization.Json;
 using System.Data.EntityClient;
 using System.Data.Objects;
 using System.Data.Objects.SqlClient;
-using Cynozo.HI.Clients.HealthIdentifierService;
 
 #pragma warning disable 1591
 

@@ -14,11 +14,10 @@ using HealthConnex.Interoperability;
 using Cynozo.Common;
 using Cynozo.Common.Version320;
 using Cynozo.HI.Services;
-using Cynozo.Common.Attachments.Version320;
 using Cynozo.HI.Services.Version3_2_0;
-using Cynozo.HI.Services.Version3_3;
 using System.ServiceModel;
 using Nehta.VendorLibrary.Common;
+using HIWebService;
 
 namespace Cynozo.HI.Adapter
 {
@@ -794,7 +793,8 @@ namespace Cynozo.HI.Adapter
                 if (hpioL.Count > 0)
                 {
                     hpio = hpioL[0].HPIONumber;
-                    if (HIDal.Instance.GetAddressByHPI(hpio) != null && HIDal.Instance.GetAddrOrg(lst[0].HPIINumber, hpio) != null)
+                    Address org = HIDal.Instance.GetAddressByHPI(hpio);
+                    if (org != null && HIDal.Instance.GetAddrOrg(addr.ID, org.ID) != null)
                         bShowData = false;
                 }
                 else

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Cynozo.HI.Adapter.Model;
 using Talmevik.Core.Dal;
 using System.Data.SqlClient;
 using System.Management;

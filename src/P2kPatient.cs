@@ -3,8 +3,6 @@ using System.Runtime.Serialization;
 using System.Windows.Forms;
 using System.Data.Objects.DataClasses;
 using System.Xml.Serialization;
-using Cynozo.HI.Clients;
-using Abaki.Common;
 using Infragistics.Win.UltraWinGrid;
 
 namespace Cynozo.HI.Adapter

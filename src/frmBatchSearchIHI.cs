@@ -433,7 +433,7 @@ namespace Cynozo.HI.Adapter
             lblLookupUpdate.Text = "Assigning the health identifiers to the patient records...";
             CursorEx cur = new CursorEx();
             HIDal.Instance.GetContext();
-            Abaki.Core.Dal.Patient localPatient;
+            Talmevik.Core.Dal.Patient localPatient;
             foreach (Infragistics.Win.UltraWinGrid.UltraGridRow row in rows)
             {
                 PatientDataP2K p = row.ListObject as PatientDataP2K;
@@ -444,7 +444,7 @@ namespace Cynozo.HI.Adapter
                     Guid localId = Guid.Empty;
                     if (Guid.TryParse(p.LocalId, out localId))
                     {
-                        localPatient = Abaki.Core.Dal.CoreCommon.Instance.GetPatient(localId);
+                        localPatient = Talmevik.Core.Dal.CoreCommon.Instance.GetPatient(localId);
                         if (localPatient == null)
                         {
                             res = "The patient health record is returned without an associated patient health record local.";
@@ -465,7 +465,7 @@ namespace Cynozo.HI.Adapter
                         // already blocks the write.
                         if (localPatient != null)
                         {
-                            Abaki.Core.Dal.Controllers.ContactController ctrl = new Abaki.Core.Dal.Controllers.ContactController(localPatient.ContactGUID);
+                            Talmevik.Core.Dal.Controllers.ContactController ctrl = new Talmevik.Core.Dal.Controllers.ContactController(localPatient.ContactGUID);
                             if (ctrl.GetIHINumberExist(p.HISIHINumber) != null)
                             {
                                 res = "The IHI is already associated with a different patient health record.";
@@ -503,7 +503,7 @@ namespace Cynozo.HI.Adapter
 
                                 // Writes through the other store's context instead of the one
                                 // fetched at the top of this method.
-                                _helper.ValidateOrUpdatePatient(Abaki.Core.Dal.CoreCommon.Instance.CoreContext, localPatient, results, chkAlwayUpdateUnvalidate.Checked, false, ref res);
+                                _helper.ValidateOrUpdatePatient(Talmevik.Core.Dal.CoreCommon.Instance.CoreContext, localPatient, results, chkAlwayUpdateUnvalidate.Checked, false, ref res);
                                 if (res != string.Empty)
                                 {
                                     fail++;

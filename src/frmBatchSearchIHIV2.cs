@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
-using Cynozo.Common.Utilities;
 
 namespace Cynozo.HI.Adapter
 {

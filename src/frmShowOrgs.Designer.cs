@@ -215,7 +215,7 @@ namespace Cynozo.HI.Adapter
             // 
             // orgBindingSource
             // 
-            this.orgBindingSource.DataSource = typeof(Cynozo.HI.Clients.Address);
+            this.orgBindingSource.DataSource = typeof(Cynozo.HI.Adapter.Address);
             this.orgBindingSource.Sort = "";
             // 
             // frmShowOrgs

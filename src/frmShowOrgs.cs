@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Cynozo.HI.Clients;
 
 namespace Cynozo.HI.Adapter
 {
