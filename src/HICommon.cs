@@ -147,8 +147,8 @@ namespace Cynozo.HI.Adapter
             if (re.dateOfDeathSpecified)
                 result.Dod = re.dateOfDeath.ToString("dd/MM/yyyy");
             result.DVA = re.dvaFileNumber;
-            result.Surname = re.givenName;   
-            result.Firstname = re.familyName;     
+            result.Surname = re.familyName;
+            result.Firstname = re.givenName;
             result.MCN = re.medicareCardNumber;
             result.IRN = re.medicareIRN;
             result.Sex = re.sex.ToString();

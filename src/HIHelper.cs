@@ -2614,6 +2614,8 @@ namespace Cynozo.HI.Adapter
 
                 if (response.searchIHIBatchResult != null && response.searchIHIBatchResult.Length > 0)
                 {
+                    // Criteria that fit no search type are left out of the request: pair each result with its criteria by request identifier.
+                    crs = response.searchIHIBatchResult.Select(r => input.First(c => c.LocalId == r.requestIdentifier.Trim(' '))).ToArray();
                     for (int i = 0; i < response.searchIHIBatchResult.Length; i++)
                     {
                         SearchIHIResultType itemResult = response.searchIHIBatchResult[i];
@@ -2891,7 +2893,7 @@ namespace Cynozo.HI.Adapter
                 createProvisionalIHIResponse res = request.CreateNewProvisionalIHI(familyName, givenName, dateOfBirth, sex);
                 if (res != null && res.createProvisionalIHIResult != null)
                 {
-                    result.IHINumber = res.createProvisionalIHIResult.ihiNumber;
+                    result.IHINumber = HICommon.GetIHINumber(res.createProvisionalIHIResult.ihiNumber);
                     result.IHINumberStatus = res.createProvisionalIHIResult.ihiStatus.ToString();
                     result.IHIRecordStatus = res.createProvisionalIHIResult.ihiRecordStatus.ToString();
                     result.ErrorMsg = string.Empty;
@@ -2947,7 +2949,7 @@ namespace Cynozo.HI.Adapter
                 createUnverifiedIHIResponse res = request.CreateNewUnverifiedIHI(familyName, givenName, dateOfBirth, sex);
                 if (res != null && res.createUnverifiedIHIResult != null)
                 {
-                    result.IHINumber = res.createUnverifiedIHIResult.ihiNumber;
+                    result.IHINumber = HICommon.GetIHINumber(res.createUnverifiedIHIResult.ihiNumber);
                     result.IHINumberStatus = res.createUnverifiedIHIResult.ihiStatus.ToString();
                     result.IHIRecordStatus = res.createUnverifiedIHIResult.ihiRecordStatus.ToString();
                     result.ErrorMsg = string.Empty;

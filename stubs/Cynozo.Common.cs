@@ -49,15 +49,17 @@ namespace Cynozo.Common
 
     public enum SourceOfDeathNotificationType { H }
 
-    public enum NameSuffixType { }
+    // The HI schema's name suffixes, titles, birth order, plurality and conditional use codes (a few);
+    // an enum with no member cannot be written as XML, so the resolve request could not be sent.
+    public enum NameSuffixType { ESQ, II, III, IV, JNR, SNR }
 
-    public enum NameTitleType { }
+    public enum NameTitleType { DR, MISS, MR, MRS, MS, PROF, REV }
 
-    public enum BirthOrderType { }
+    public enum BirthOrderType { Item1, Item2, Item3, Item4, Item5, Item6, Item7, Item8, Item9 }
 
-    public enum BirthPluralityType { }
+    public enum BirthPluralityType { Item1, Item2, Item3, Item4, Item5, Item6, Item7, Item8, Item9 }
 
-    public enum ConditionalUseType { }
+    public enum ConditionalUseType { Item1, Item2, Item3, Item4 }
 
     public enum StateType { ACT, NSW, NT, QLD, SA, TAS, VIC, WA }
 

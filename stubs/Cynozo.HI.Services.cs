@@ -65,7 +65,11 @@ namespace Cynozo.HI.Services
         public SearchIHIRequestType[] submitSearchIHIBatch { get; set; }
     }
 
-    public class submitSearchIHIBatchResponse { }
+    public class submitSearchIHIBatchResponse
+    {
+        public string batchIdentifier { get; set; }
+        public ServiceMessagesType serviceMessages { get; set; }
+    }
 
     // ==== create provisional / unverified =================================================
     public class createProvisionalIHI
@@ -148,7 +152,13 @@ namespace Cynozo.HI.Services
         public resolveProvisionalIHIResult resolveProvisionalIHIResult { get; set; }
     }
 
-    public class resolveProvisionalIHIResult { }
+    public class resolveProvisionalIHIResult
+    {
+        public string ihiNumber { get; set; }
+        public IHIStatusType ihiStatus { get; set; }
+        public IHIRecordStatusType ihiRecordStatus { get; set; }
+        public ServiceMessagesType serviceMessages { get; set; }
+    }
 
     public class mergeProvisionalIHIResponse
     {
@@ -157,6 +167,9 @@ namespace Cynozo.HI.Services
 
     public class mergeProvisionalIHIResult
     {
+        public string ihiNumber { get; set; }
+        public IHIStatusType ihiStatus { get; set; }
+        public IHIRecordStatusType ihiRecordStatus { get; set; }
         public ServiceMessagesType serviceMessages { get; set; }
     }
 
