@@ -36,6 +36,7 @@ namespace Cynozo.HI.Adapter.Tests
             Thread.CurrentThread.CurrentCulture = culture;
             Thread.CurrentThread.CurrentUICulture = culture;
             CultureInfo.DefaultThreadCurrentCulture = culture;
+            Cynozo.HI.Stubs.EntityFrameworkResources.Install();
             lock (sync)
             {
                 if (ready)
