@@ -131,8 +131,10 @@ namespace Cynozo.HI.Adapter {
         public void UpdatePatient(P2kPatient patient) {
             try {
                 using (var context = GetContext()) {
-                    // The context is new and nothing is attached to it, so SaveChanges has no
-                    // pending changes to write and the patient argument plays no part.
+                    // The patient may still be tracked by the disposed context that loaded it, so its
+                    // stored row is loaded here and the patient's values are copied onto that row.
+                    context.P2kPatients.Where(p => p.PatientId == patient.PatientId).First();
+                    context.P2kPatients.ApplyCurrentValues(patient);
                     context.SaveChanges();
                 }
             } catch (Exception ex) {

@@ -419,6 +419,7 @@ namespace Cynozo.HI.Adapter
                     {
                         LoadCertAndInstallWorkstation(HIDal.Instance.GetValueClinicSetting("HIService_EncryptPath", ""), HIDal.Instance.GetValueClinicSetting("HIService_EncryptPass", ""), false);
                     }
+                    return HISetting.Instance.GetSigningCert(false) != null && HISetting.Instance.GetEncryptionCert(false) != null;
                 }
             }
             catch (Exception ex)
@@ -443,7 +444,7 @@ namespace Cynozo.HI.Adapter
                 }
 
                 RegistryKey key = userMode.OpenSubKey(keyPath);
-                if (key == null || key.GetValue("HISetting", "") == null)
+                if (key == null || key.GetValue("HISetting") == null)
                 {
                     if (Environment.Is64BitOperatingSystem)
                     {
@@ -1453,6 +1454,7 @@ namespace Cynozo.HI.Adapter
             {
                 ctx.DeleteObject(audit);
             }
+            ctx.SaveChanges();
         }
 
         /// <summary>
