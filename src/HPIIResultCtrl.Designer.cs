@@ -103,6 +103,7 @@ namespace Cynozo.HI.Adapter
             ultraGridColumn10,
             ultraGridColumn11});
             this.grdHPII.DisplayLayout.BandsSerializer.Add(ultraGridBand1);
+            this.grdHPII.DisplayLayout.AutoFitStyle = Infragistics.Win.UltraWinGrid.AutoFitStyle.ResizeAllColumns;
             this.grdHPII.DisplayLayout.CaptionVisible = Infragistics.Win.DefaultableBoolean.False;
             this.grdHPII.DisplayLayout.Override.AllowAddNew = Infragistics.Win.UltraWinGrid.AllowAddNew.No;
             this.grdHPII.DisplayLayout.Override.AllowDelete = Infragistics.Win.DefaultableBoolean.False;
@@ -148,6 +149,7 @@ namespace Cynozo.HI.Adapter
             ultraGridColumn16,
             ultraGridColumn17});
             this.grdHPIO.DisplayLayout.BandsSerializer.Add(ultraGridBand2);
+            this.grdHPIO.DisplayLayout.AutoFitStyle = Infragistics.Win.UltraWinGrid.AutoFitStyle.ResizeAllColumns;
             this.grdHPIO.DisplayLayout.CaptionVisible = Infragistics.Win.DefaultableBoolean.False;
             this.grdHPIO.DisplayLayout.Override.AllowAddNew = Infragistics.Win.UltraWinGrid.AllowAddNew.No;
             this.grdHPIO.DisplayLayout.Override.AllowDelete = Infragistics.Win.DefaultableBoolean.False;

@@ -29,13 +29,13 @@ namespace Cynozo.HI.Adapter.Tests
             Assert.Equal(Hpii + "8003610000000022", byNumber.hpiiNumber);
             Assert.True(System.Guid.TryParse(helper.TransactionID, out _));
 
-            HPIISearchResult byName = helper.SearchHPPIV2("", "brown", "Peter", "", "", "Cardiology").Single();
+            HPIISearchResult byName = NoDialog(() => helper.SearchHPPIV2("", "brown", "Peter", "", "", "Cardiology")).Single();
             Assert.Equal(new[] { "8003610000000022", "Brown", "PeterJames", "45 lygon street", "Carlton", "VIC", "3053", "p.brown@northsideheart.example03 9347 0000", "Cardiology", "1" },
                 new[] { byName.HPIINumber, byName.FarmilyName, byName.GivenName, byName.Address, byName.Suburb, byName.State, byName.PostCode, byName.Electroniccommunication, byName.ProviderType, byName.PriorityNumber });
             Assert.Equal(new[] { "8003620000000013 Fitzroy Family Clinic Fitzroy", "8003620000000021 Northside Heart Centre Carlton" },
                 byName.HPIOList.Select(o => o.HPIONumber + " " + o.OrganisationName + " " + o.Suburb).OrderBy(s => s));
 
-            IHIResult p2k = helper.SearchHPII_P2k("8003610000000014", null, null, null, "8003620000000013");
+            IHIResult p2k = NoDialog(() => helper.SearchHPII_P2k("8003610000000014", null, null, null, "8003620000000013"));
             Assert.Equal(new[] { "8003610000000014", "Nguyen", "Anna", "General practice" }, new[] { p2k.IHINumber, p2k.Surname, p2k.Firstname, p2k.ProviderTypdeCode });
         }
 
@@ -50,10 +50,10 @@ namespace Cynozo.HI.Adapter.Tests
             Assert.Equal(Hpio + "8003620000000021", helper.SearchHPIO("", "northside heart centre", "Cardiology", "carlton", "3053", "VIC")
                 .searchHIProviderDirectoryForOrganisationResult.organisationProviderDirectoryEntries.Single().hpioNumber);
 
-            HPIOSearchResult byName = helper.SearchHPIO_P2k("", "Fitzroy Family Clinic");
+            HPIOSearchResult byName = NoDialog(() => helper.SearchHPIO_P2k("", "Fitzroy Family Clinic"));
             Assert.Equal(new[] { "8003620000000013", "Fitzroy Family Clinic", "51824753556", "12 Brunswick Street, Fitzroy, VIC, 3065", "Fitzroy", "VIC", "3065", "1" },
                 new[] { byName.HPIONumber, byName.OrganisationName, byName.OrganisationDetail, byName.Address, byName.Suburb, byName.State, byName.PostCode, byName.PriorityNumber });
-            Assert.Equal("Fitzroy Family Clinic", helper.SearchHPIO_P2k("8003620000000013", "").OrganisationName);
+            Assert.Equal("Fitzroy Family Clinic", NoDialog(() => helper.SearchHPIO_P2k("8003620000000013", "")).OrganisationName);
         }
 
         [Fact]
@@ -64,20 +64,20 @@ namespace Cynozo.HI.Adapter.Tests
             var helper = new HIHelper();
             var entry = new ProviderDirectoryIndividualEntryRecord { clientRef = "lee-1", nameExternalId = 401, addressExternalId = 403, electronicCommunicationExternalId = new[] { 404 }, providerTypeExternalId = new[] { 402 }, display = true, priorityNumber = 1, additionalComments = "New rooms" };
 
-            DetailsResponseType added = helper.RunManageProviderDirectoryEntry(Hpii + "8003610000000048", new[] { entry }, null)
+            DetailsResponseType added = NoDialog(() => helper.RunManageProviderDirectoryEntry(Hpii + "8003610000000048", new[] { entry }, null))
                 .manageProviderDirectoryEntryResult.individualEntryResponses.Single();
             Assert.Equal("lee-1", added.clientRef);
             Assert.True(System.Guid.TryParse(helper.TransactionID, out _));
-            HPIISearchResult found = helper.SearchHPPIV2("8003610000000048", "", "", "", "", "").Single();
+            HPIISearchResult found = NoDialog(() => helper.SearchHPPIV2("8003610000000048", "", "", "", "", "")).Single();
             Assert.Equal(new[] { "Lee", "Samuel", "Physiotherapy", "New rooms", "8003620000000047" }, new[] { found.FarmilyName, found.GivenName, found.ProviderType, found.AdditionalComments, found.HPIOList.Single().HPIONumber });
 
             entry.externalIdentifier = added.externalIdentifier;
             entry.additionalComments = "Moved";
-            Assert.Equal(added.externalIdentifier, helper.RunManageProviderDirectoryEntry(Hpii + "8003610000000048", new[] { entry }, null)
+            Assert.Equal(added.externalIdentifier, NoDialog(() => helper.RunManageProviderDirectoryEntry(Hpii + "8003610000000048", new[] { entry }, null))
                 .manageProviderDirectoryEntryResult.individualEntryResponses.Single().externalIdentifier);
-            Assert.Equal("Moved", helper.SearchHPPIV2("", "Lee", "", "", "", "").Single().AdditionalComments);
+            Assert.Equal("Moved", NoDialog(() => helper.SearchHPPIV2("", "Lee", "", "", "", "")).Single().AdditionalComments);
 
-            Assert.Equal("Info", helper.RunManageProviderDirectoryEntry(Hpii + "8003610000000048", null, null, new[] { added.externalIdentifier })
+            Assert.Equal("Info", NoDialog(() => helper.RunManageProviderDirectoryEntry(Hpii + "8003610000000048", null, null, new[] { added.externalIdentifier }))
                 .manageProviderDirectoryEntryResult.serviceMessages.serviceMessage.Single().severity.ToString());
             Assert.Empty(helper.SearchHPII("8003610000000048", null, null, null, null, null).searchHIProviderDirectoryForIndividualResult.individualProviderDirectoryEntries);
         }
@@ -89,7 +89,7 @@ namespace Cynozo.HI.Adapter.Tests
             UseOMOCertificate(HIEnvironment.Leaf);
             var shown = new List<string>();
 
-            HIEnvironment.WithDialogs(() => new HIHelper().ViewFormManageProviderDirectoryEntry(), form =>
+            Once<frmProviderManageProviderDirectoryEntry>(() => new HIHelper().ViewFormManageProviderDirectoryEntry(), form =>
             {
                 Find<TextBox>(form, "txtOQualifiedIdentifier").Text = "8003620000000047";
                 Find<TextBox>(form, "txtOClientRef").Text = "southbank";
@@ -104,7 +104,7 @@ namespace Cynozo.HI.Adapter.Tests
             Assert.Equal("Organisation response entry 1", shown[0]);
             Assert.Contains("ClientRef: southbank", shown);
             Assert.True(System.Guid.TryParse(shown.Last().Substring("Transaction ID: ".Length), out _));
-            Assert.Equal("Southbank Allied Health", new HIHelper().SearchHPIO_P2k("8003620000000047", "").OrganisationName);
+            Assert.Equal("Southbank Allied Health", NoDialog(() => new HIHelper().SearchHPIO_P2k("8003620000000047", "")).OrganisationName);
         }
 
         [Fact]
@@ -113,7 +113,7 @@ namespace Cynozo.HI.Adapter.Tests
             HIEnvironment.Init();
             int[] rows = null;
 
-            HIEnvironment.WithDialogs(() => new frmSearchHPII().ShowDialog(), form =>
+            Once<frmSearchHPII>(() => new frmSearchHPII().ShowDialog(), form =>
             {
                 Find<TextBox>(form, "txtFamilyName").Text = "Nguyen";
                 Find<Button>(form, "btnSearch").PerformClick();
@@ -129,7 +129,7 @@ namespace Cynozo.HI.Adapter.Tests
             HIEnvironment.Init();
             string[] shown = null;
 
-            HIEnvironment.WithDialogs(() => new P2KAdapter().ShowSearchHPIO(), form =>
+            Once<frmSearchHPIO>(() => new P2KAdapter().ShowSearchHPIO(), form =>
             {
                 Find<TextBox>(form, "txtSuburb").Text = "Fitzroy";
                 Find<TextBox>(form, "txtPostCode").Text = "3065";
@@ -147,11 +147,11 @@ namespace Cynozo.HI.Adapter.Tests
             HIEnvironment.Init();
             var frm = new frmShowHPIISearch();
             frm.SetDataSource(new List<HPIISearchResult>());
-            frm.SetDataSource(new HIHelper().SearchHPPIV2("8003610000000022", "", "", "", "", ""));
+            frm.SetDataSource(NoDialog(() => new HIHelper().SearchHPPIV2("8003610000000022", "", "", "", "", "")));
             frm.AddressId = 7;
             int[] rows = null;
 
-            HIEnvironment.WithDialogs(() => frm.ShowDialog(), form =>
+            Once<frmShowHPIISearch>(() => frm.ShowDialog(), form =>
             {
                 rows = new[] { Find<UltraGrid>(form, "grdHPII").Rows.Count, Find<UltraGrid>(form, "grdHPIO").Rows.Count };
             });
@@ -214,7 +214,7 @@ namespace Cynozo.HI.Adapter.Tests
             Assert.EndsWith("The directory entry external id 5011 is not held for " + Hpio + "8003620000000021.", ManageError(helper, null, null, null, "8003620000000021", new[] { 5011 }));
             Assert.EndsWith("No provider directory record is held for " + Hpio + "8003620000000054.", ManageError(helper, null, null, null, "8003620000000054", new[] { 5011 }));
             Assert.EndsWith("'" + Hpio + "' is not a valid qualified identifier.", ManageError(helper, null, null, null, "", new[] { 5011 }));
-            Assert.Equal("Fitzroy Family Clinic", helper.SearchHPIO_P2k("8003620000000013", "").OrganisationName);
+            Assert.Equal("Fitzroy Family Clinic", NoDialog(() => helper.SearchHPIO_P2k("8003620000000013", "")).OrganisationName);
         }
 
         /// <summary>
@@ -242,6 +242,35 @@ namespace Cynozo.HI.Adapter.Tests
             HISetting.Instance.SignedOMOCertSerial = omo == null ? "" : omo.SerialNumber;
             HISetting.Instance.TLSOMOCertSerial = omo == null ? "" : omo.SerialNumber;
             HISetting.Instance.Save();
+        }
+
+        /// <summary>
+        /// Returns what call returns, and fails if it showed a message box (which is closed).
+        /// </summary>
+        private static T NoDialog<T>(System.Func<T> call)
+        {
+            T result = default(T);
+            int dialogs = 0;
+            HIEnvironment.WithDialogs(() => result = call(), form => dialogs++);
+            Assert.Equal(0, dialogs);
+            return result;
+        }
+
+        /// <summary>
+        /// Opens a dialog, acts once on it when it is shown, then closes it (and any message box it shows).
+        /// </summary>
+        private static void Once<TForm>(System.Action show, System.Action<TForm> act) where TForm : Form
+        {
+            bool done = false;
+            HIEnvironment.WithDialogs(show, form =>
+            {
+                if (!done && form is TForm)
+                {
+                    done = true;
+                    act((TForm)form);
+                }
+            });
+            Assert.True(done);
         }
 
         private static T Find<T>(Form form, string name) where T : Control
