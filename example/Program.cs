@@ -28,6 +28,7 @@ namespace Cynozo.HI.Example
         [STAThread]
         private static int Main(string[] args)
         {
+            Cynozo.HI.Stubs.EntityFrameworkResources.Install();
             var culture = new CultureInfo("en-AU");
             Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = CultureInfo.DefaultThreadCurrentCulture = culture;
 
