@@ -282,7 +282,7 @@ namespace Cynozo.HI.Adapter
                         {
                             // ValidateOrUpdatePatient is only called when the returned values
                             // differ from the stored ones. Identical rows are just unticked and
-                            // are not counted in success.
+                            // are not counted; a row refused with a message counts as failed only.
                             if ((patient.IHINumber ?? "") != (patient.HISIHINumber ?? "") || (patient.IHINumberStatus ?? "") != (patient.HISIHINumberStatus ?? "") || (patient.IHIRecordStatus ?? "") != (patient.HISIHIRecordStatus ?? ""))
                             {
                                 var errormessage = string.Empty;
@@ -307,7 +307,7 @@ namespace Cynozo.HI.Adapter
                                     row.Cells["Message"].Value = errormessage;
                                 }
                                 ctx.SaveChanges();
-                                success++;
+                                if (errormessage == string.Empty) success++;
                             }
                         }
                         // Unticking stops a second Update click from resending rows that were
