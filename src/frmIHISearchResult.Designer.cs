@@ -34,9 +34,10 @@ namespace Cynozo.HI.Adapter
             // 
             // ihiDetailsCtrl
             // 
-            this.ihiDetailsCtrl.Location = new System.Drawing.Point(3, 3);
+            this.ihiDetailsCtrl.Dock = System.Windows.Forms.DockStyle.Top;
+            this.ihiDetailsCtrl.Location = new System.Drawing.Point(0, 0);
             this.ihiDetailsCtrl.Name = "ihiDetailsCtrl";
-            this.ihiDetailsCtrl.Size = new System.Drawing.Size(556, 104);
+            this.ihiDetailsCtrl.Size = new System.Drawing.Size(562, 107);
             this.ihiDetailsCtrl.TabIndex = 0;
             // 
             // lblError
