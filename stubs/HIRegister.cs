@@ -8,6 +8,7 @@ using System.Linq;
 using System.ServiceModel;
 using System.Xml.Serialization;
 using Cynozo.Common;
+using Nehta.VendorLibrary.Common;
 
 namespace Cynozo.HI.Proxies.Register
 {
@@ -68,31 +69,12 @@ namespace Cynozo.HI.Proxies.Register
             for (long sequence = 1; ; sequence++)
             {
                 string body = prefix + sequence.ToString("D9");
-                string number = body + LuhnDigit(body);
+                string number = Enumerable.Range(0, 10).Select(d => body + d).First(Validation.IsValidLuhn);
                 if (!used.Contains(number))
                 {
                     return number;
                 }
             }
-        }
-
-        private static int LuhnDigit(string body)
-        {
-            int sum = 0;
-            for (int i = 0; i < body.Length; i++)
-            {
-                int d = body[body.Length - 1 - i] - '0';
-                if (i % 2 == 0)
-                {
-                    d *= 2;
-                    if (d > 9)
-                    {
-                        d -= 9;
-                    }
-                }
-                sum += d;
-            }
-            return (10 - sum % 10) % 10;
         }
     }
 }
