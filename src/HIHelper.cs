@@ -721,7 +721,8 @@ namespace Cynozo.HI.Adapter
                 HISetting hi = HISetting.Instance;
                 if (string.IsNullOrEmpty(hi.SignedCertSerial) || string.IsNullOrEmpty(hi.TLSCertSerial))
                 {
-                    MessageBox.Show("Certificate setting hasn't been configured correctly yet", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    LastError = "Certificate setting hasn't been configured correctly yet";
+                    MessageBox.Show(LastError, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
                 else
@@ -954,7 +955,7 @@ namespace Cynozo.HI.Adapter
                     {
                         foreach (string itemName in itemPD.individualName.givenName)
                         {
-                            hpiiresult_tmp.GivenName += itemName;
+                            hpiiresult_tmp.GivenName += (string.IsNullOrEmpty(hpiiresult_tmp.GivenName) ? "" : " ") + itemName;
                         }
                     }
 
@@ -972,7 +973,7 @@ namespace Cynozo.HI.Adapter
 
                         foreach (ElectronicCommunication item in itemPD.electronicCommunication)
                         {
-                            hpiiresult_tmp.Electroniccommunication += item.details;
+                            hpiiresult_tmp.Electroniccommunication += (string.IsNullOrEmpty(hpiiresult_tmp.Electroniccommunication) ? "" : " ") + item.details;
                         }
                     }
 
@@ -2446,7 +2447,7 @@ namespace Cynozo.HI.Adapter
             {
                 IHINumber = sIHINumber,
                 MCN = patient.MedicareFull,
-                IRN = (!patient.Medicare_Order.HasValue ? string.Empty : patient.Medicare_Issue.ToString()),
+                IRN = (!patient.Medicare_Order.HasValue ? string.Empty : patient.Medicare_Order.ToString()),
                 FamilyName = patient.Surname,
                 GivenName = patient.First_Name,
                 Dob = (!patient.Birth_Date.HasValue ? string.Empty : patient.Birth_Date.Value.ToString("dd/MM/yyyy")),

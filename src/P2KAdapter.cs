@@ -65,7 +65,7 @@ namespace Cynozo.HI.Adapter
         /// HasError is false.
         /// </summary>
         public IHIResultP2K SearchIHI(string username, string surName, string firstName,
-            DateTime dob, string sex, string patientId = "")
+            DateTime dob, string sex, string patientId = "", string ihi = "", string sMCN = "", string sIRN = "", string dvaNum = "")
         {
             IHIResultP2K resultp2k = new IHIResultP2K();
 
@@ -76,6 +76,10 @@ namespace Cynozo.HI.Adapter
             searchCriteria.Dob = dob.ToShortDateString();
             searchCriteria.Sex = sex;
             searchCriteria.LocalId = patientId;
+            searchCriteria.IHINumber = ihi;
+            searchCriteria.MCN = sMCN;
+            searchCriteria.IRN = sIRN;
+            searchCriteria.DVA = dvaNum;
 
             HIHelper helper = new HIHelper(username, "", "", false);
             IHIResult result = helper.SearchIHI(searchCriteria);
@@ -93,6 +97,7 @@ namespace Cynozo.HI.Adapter
                 resultp2k.MCN = result.MCN;
                 resultp2k.Sex = result.Sex;
                 resultp2k.Surname = result.Surname;
+                resultp2k.Firstname = result.Firstname;
             }
 
             return resultp2k;

@@ -80,16 +80,14 @@ namespace Cynozo.HI.Adapter
         }
 
         /// <summary>
-        /// The date is month-first, unlike the birth and death strings. Day 5 of month 3 shows as
-        /// "03/05". "hh" is a 12-hour clock with no AM/PM marker, so 02:05:09 and 14:05:09 both
-        /// show as "02:05:09".
+        /// The date is day-first, like the birth and death strings, with a 24-hour clock.
         /// </summary>
         public string strAssignedDate
         {
             get
             {
                 if (AssignedDate != null)
-                    return ((DateTime)AssignedDate).ToString("MM/dd/yyyy hh:mm:ss");
+                    return ((DateTime)AssignedDate).ToString("dd/MM/yyyy HH:mm:ss");
 
                 return string.Empty;
             }

@@ -180,7 +180,7 @@ namespace Cynozo.HI.Adapter
             // 
             this.txtHPII.Location = new System.Drawing.Point(255, 38);
             this.txtHPII.Name = "txtHPII";
-            this.txtHPII.Size = new System.Drawing.Size(100, 20);
+            this.txtHPII.Size = new System.Drawing.Size(110, 20);
             this.txtHPII.TabIndex = 11;
             // 
             // lblHPIO

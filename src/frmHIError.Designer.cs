@@ -155,7 +155,7 @@ namespace Cynozo.HI.Adapter
             // 
             this.txtHPIO.Location = new System.Drawing.Point(255, 38);
             this.txtHPIO.Name = "txtHPIO";
-            this.txtHPIO.Size = new System.Drawing.Size(100, 20);
+            this.txtHPIO.Size = new System.Drawing.Size(110, 20);
             this.txtHPIO.TabIndex = 9;
             // 
             // btSearch

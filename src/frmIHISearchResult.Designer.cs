@@ -45,7 +45,7 @@ namespace Cynozo.HI.Adapter
             this.lblError.ForeColor = System.Drawing.Color.Red;
             this.lblError.Location = new System.Drawing.Point(9, 110);
             this.lblError.Name = "lblError";
-            this.lblError.Size = new System.Drawing.Size(544, 52);
+            this.lblError.Size = new System.Drawing.Size(544, 72);
             this.lblError.TabIndex = 1;
             // 
             // grpPatient
@@ -57,7 +57,7 @@ namespace Cynozo.HI.Adapter
             this.grpPatient.Controls.Add(patientIHIRecordStatusLabel);
             this.grpPatient.Controls.Add(this.txtPatientIHIRecordStatus);
             this.grpPatient.Controls.Add(this.btnStore);
-            this.grpPatient.Location = new System.Drawing.Point(6, 165);
+            this.grpPatient.Location = new System.Drawing.Point(6, 185);
             this.grpPatient.Name = "grpPatient";
             this.grpPatient.Size = new System.Drawing.Size(550, 75);
             this.grpPatient.TabIndex = 2;
@@ -133,7 +133,7 @@ namespace Cynozo.HI.Adapter
             this.panel1.Controls.Add(this.btnOK);
             this.panel1.Controls.Add(this.btnCancel);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.panel1.Location = new System.Drawing.Point(0, 245);
+            this.panel1.Location = new System.Drawing.Point(0, 265);
             this.panel1.Name = "panel1";
             this.panel1.Size = new System.Drawing.Size(562, 35);
             this.panel1.TabIndex = 3;
@@ -166,7 +166,7 @@ namespace Cynozo.HI.Adapter
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btnCancel;
-            this.ClientSize = new System.Drawing.Size(562, 280);
+            this.ClientSize = new System.Drawing.Size(562, 300);
             this.Controls.Add(this.ihiDetailsCtrl);
             this.Controls.Add(this.lblError);
             this.Controls.Add(this.grpPatient);

@@ -183,7 +183,7 @@ namespace Cynozo.HI.Adapter
             // 
             this.txtIHI.Location = new System.Drawing.Point(255, 38);
             this.txtIHI.Name = "txtIHI";
-            this.txtIHI.Size = new System.Drawing.Size(100, 20);
+            this.txtIHI.Size = new System.Drawing.Size(110, 20);
             this.txtIHI.TabIndex = 11;
             // 
             // lblNumberStatus

@@ -72,7 +72,7 @@ namespace Cynozo.HI.Adapter
             catch (Exception ex)
             {
                 HIWebService.LogService.Logger.Error("Update HPI-I error", ex);
-                MessageBox.Show(ex.Message, "Update HPI-I", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.GetBaseException().Message, "Update HPI-I", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

@@ -29,6 +29,12 @@ namespace Cynozo.HI.Adapter.Tests
             IHIResult byMedicare = helper.SearchIHI("", "2123456701", "2", "SMITH", "", "20/11/1978", "M");
             Assert.Equal(new[] { "8003609000000024", "John Paul", "2123456701", "2" }, new[] { byMedicare.IHINumber, byMedicare.Firstname, byMedicare.MCN, byMedicare.IRN });
 
+            // The P2K entry point: by IHI, and by Medicare number and IRN.
+            IHIResultP2K p2kByIhi = new P2KAdapter().SearchIHI("", "NGUYEN", "Lan", new DateTime(1990, 7, 14), "F", "", "8003609000000032");
+            Assert.Equal(new[] { "8003609000000032", "NGUYEN", "Thi Lan" }, new[] { p2kByIhi.IHINumber, p2kByIhi.Surname, p2kByIhi.Firstname });
+            IHIResultP2K p2kByMedicare = new P2KAdapter().SearchIHI("", "SMITH", "", new DateTime(1978, 11, 20), "M", "", "", "2123456701", "2");
+            Assert.Equal(new[] { "8003609000000024", "John Paul" }, new[] { p2kByMedicare.IHINumber, p2kByMedicare.Firstname });
+
             IHIResult none = helper.SearchIHI("8003609000000016", "", "", "SMYTH", "Jane", "05/03/1980", "F");
             Assert.Null(none.IHINumber);
             Assert.StartsWith("Highest Severity = Error" + Environment.NewLine + "Code = 01439", none.ErrorMsg);
@@ -216,6 +222,11 @@ namespace Cynozo.HI.Adapter.Tests
                 }, form => dialogs++);
 
                 Assert.Null(created.IHINumber);
+                Assert.True(created.HasError);
+                if (certificate == null)
+                {
+                    Assert.Equal("Certificate setting hasn't been configured correctly yet", created.ErrorMsg);
+                }
                 Assert.Null(searched);
                 Assert.Equal(2, dialogs);
             }

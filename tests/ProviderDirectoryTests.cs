@@ -30,7 +30,7 @@ namespace Cynozo.HI.Adapter.Tests
             Assert.True(System.Guid.TryParse(helper.TransactionID, out _));
 
             HPIISearchResult byName = NoDialog(() => helper.SearchHPPIV2("", "brown", "Peter", "", "", "Cardiology")).Single();
-            Assert.Equal(new[] { "8003610000000022", "Brown", "PeterJames", "45 lygon street", "Carlton", "VIC", "3053", "p.brown@northsideheart.example03 9347 0000", "Cardiology", "1" },
+            Assert.Equal(new[] { "8003610000000022", "Brown", "Peter James", "45 lygon street", "Carlton", "VIC", "3053", "p.brown@northsideheart.example 03 9347 0000", "Cardiology", "1" },
                 new[] { byName.HPIINumber, byName.FarmilyName, byName.GivenName, byName.Address, byName.Suburb, byName.State, byName.PostCode, byName.Electroniccommunication, byName.ProviderType, byName.PriorityNumber });
             Assert.Equal(new[] { "8003620000000013 Fitzroy Family Clinic Fitzroy", "8003620000000021 Northside Heart Centre Carlton" },
                 byName.HPIOList.Select(o => o.HPIONumber + " " + o.OrganisationName + " " + o.Suburb).OrderBy(s => s));
