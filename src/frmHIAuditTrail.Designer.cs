@@ -247,6 +247,7 @@ namespace Cynozo.HI.Adapter
             this.Controls.Add(this.panel1);
             this.Name = "frmHIAuditTrail";
             this.Text = "HI Audit Trail";
+            this.Load += new System.EventHandler(this.frmHIAuditTrail_Load);
             this.panel2.ResumeLayout(false);
             this.panel2.PerformLayout();
             this.panel1.ResumeLayout(false);

@@ -19,9 +19,8 @@ namespace Cynozo.HI.Adapter
             InitializeComponent();
         }
 
-        protected override void OnLoad(EventArgs e)
+        private void frmHIAuditTrail_Load(object sender, EventArgs e)
         {
-            base.OnLoad(e);
             HideColumns(hIAuditTrailUltraGrid.DisplayLayout);
         }
 

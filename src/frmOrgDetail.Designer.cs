@@ -246,6 +246,7 @@ namespace Cynozo.HI.Adapter
             this.Name = "frmOrgDetail";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Organisation Detail";
+            this.Load += new System.EventHandler(this.frmOrgDetail_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -17,9 +17,8 @@ namespace Cynozo.HI.Adapter
             InitializeComponent();
         }
 
-        protected override void OnLoad(EventArgs e)
+        private void frmOrgDetail_Load(object sender, EventArgs e)
         {
-            base.OnLoad(e);
             if (Org != null)
             {
                 txtHPINumber.Text = Org.HPINumber;

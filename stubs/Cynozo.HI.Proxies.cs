@@ -162,7 +162,7 @@ namespace Cynozo.HI.Proxies
 
         public manageProviderDirectoryEntryResponse manageProviderDirectoryEntry(manageProviderDirectoryEntryRequest request)
         {
-            return Invoke("manageProviderDirectoryEntry", "3.2.0", request, r => r.ManageProviderDirectoryEntry(request, User));
+            return Invoke("manageProviderDirectoryEntry", "3.2.0", request, r => r.ManageProviderDirectoryEntry(request));
         }
     }
 

@@ -212,7 +212,6 @@ namespace Cynozo.HI.Services
         public string familyName { get; set; }
         public string givenName { get; set; }
         public SexType sex { get; set; }
-        public bool sexSpecified { get; set; }
         public string providerSpecialty { get; set; }
     }
 

@@ -27,10 +27,6 @@ namespace Cynozo.HI.Proxies.Register
         [XmlIgnore]
         public List<IHINotification> Notifications { get; } = new List<IHINotification>();
 
-        /// <summary>Submitted asynchronous batches by batch identifier, searched when submitted.</summary>
-        [XmlIgnore]
-        public Dictionary<string, SearchIHIResultType[]> Batches { get; } = new Dictionary<string, SearchIHIResultType[]>();
-
         internal searchIHIResponse BasicSearch(searchIHI request) { return new searchIHIResponse { searchIHIResult = Search(request, false) }; }
         internal searchIHIResponse BasicMedicareSearch(searchIHI request) { return new searchIHIResponse { searchIHIResult = Search(request, false) }; }
         internal searchIHIResponse BasicDvaSearch(searchIHI request) { return new searchIHIResponse { searchIHIResult = Search(request, false) }; }
@@ -45,7 +41,6 @@ namespace Cynozo.HI.Proxies.Register
         {
             SearchIHIResultType[] results = SearchBatch(request.submitSearchIHIBatch);
             string id = Guid.NewGuid().ToString();
-            Batches[id] = results;
             return new submitSearchIHIBatchResponse
             {
                 batchIdentifier = id,
@@ -193,13 +188,13 @@ namespace Cynozo.HI.Proxies.Register
             {
                 throw Fault(Invalid, "The two IHIs are the same.");
             }
-            return new notifyDuplicateIHIResponse { notifyDuplicateIHIResult = new notifyDuplicateIHIResult { serviceMessages = Notify("PotentialDuplicate", request.comment, first, second) } };
+            return new notifyDuplicateIHIResponse { notifyDuplicateIHIResult = new notifyDuplicateIHIResult { serviceMessages = Notify("PotentialDuplicate", first, second) } };
         }
 
         internal notifyReplicaIHIResponse NotifyReplicaIHI(notifyReplicaIHI request)
         {
             Individual record = Existing(request.ihiNumber);
-            return new notifyReplicaIHIResponse { notifyReplicaIHIResult = new notifyReplicaIHIResult { serviceMessages = Notify("PotentialReplica", request.comment, record) } };
+            return new notifyReplicaIHIResponse { notifyReplicaIHIResult = new notifyReplicaIHIResult { serviceMessages = Notify("PotentialReplica", record) } };
         }
 
         /// <summary>
@@ -367,14 +362,14 @@ namespace Cynozo.HI.Proxies.Register
             }
         }
 
-        private ServiceMessagesType Notify(string kind, string comment, params Individual[] records)
+        private ServiceMessagesType Notify(string kind, params Individual[] records)
         {
             string numbers = string.Join(" ", records.Select(r => r.Ihi).OrderBy(n => n));
             if (Notifications.Any(n => n.Kind == kind && n.Numbers == numbers))
             {
                 return Messages(SeverityType.Info, Done, string.Format("{0} of IHI {1} was already notified.", kind, numbers));
             }
-            Notifications.Add(new IHINotification { Kind = kind, Numbers = numbers, Comment = comment, Received = DateTime.Now });
+            Notifications.Add(new IHINotification { Kind = kind, Numbers = numbers });
             return Messages(SeverityType.Info, Done, string.Format("{0} of IHI {1} received.", kind, numbers));
         }
 
@@ -446,7 +441,5 @@ namespace Cynozo.HI.Proxies.Register
     {
         public string Kind { get; set; }
         public string Numbers { get; set; }
-        public string Comment { get; set; }
-        public DateTime Received { get; set; }
     }
 }

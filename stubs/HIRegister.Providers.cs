@@ -40,7 +40,6 @@ namespace Cynozo.HI.Proxies.Register
             }
             return IndividualResult((p, e) => Same(p.Name(e).Family, request.familyName)
                 && (string.IsNullOrEmpty(request.givenName) || p.Name(e).Given.Any(g => Same(g, request.givenName)))
-                && (!request.sexSpecified || p.Sex == request.sex)
                 && (string.IsNullOrEmpty(request.providerSpecialty) || p.Types.Any(t => e.Types.Contains(t.Id) && Same(t.Specialty, request.providerSpecialty))));
         }
 
@@ -63,7 +62,7 @@ namespace Cynozo.HI.Proxies.Register
                 && (place == null || Matches(o.Addresses.First(a => a.Id == e.Address), place)));
         }
 
-        internal manageProviderDirectoryEntryResponse ManageProviderDirectoryEntry(manageProviderDirectoryEntryRequest request, QualifiedId user)
+        internal manageProviderDirectoryEntryResponse ManageProviderDirectoryEntry(manageProviderDirectoryEntryRequest request)
         {
             manageProviderDirectoryEntry manage = request.manageProviderDirectoryEntry;
             string qualified = manage.qualifiedIdentifier ?? "";
@@ -81,12 +80,12 @@ namespace Cynozo.HI.Proxies.Register
             var changes = (manage.individualEntry ?? new ProviderDirectoryIndividualEntryRecord[0]).Select(r => Tuple.Create(r.clientRef, new DirectoryEntryRecord
             {
                 Id = r.externalIdentifier, Name = r.nameExternalId, Address = r.addressExternalId, Communications = r.electronicCommunicationExternalId ?? new int[0],
-                Types = r.providerTypeExternalId ?? new int[0], Display = r.display, DisplayDetails = r.displayPersonalDetails, Priority = r.priorityNumber, Comments = r.additionalComments
+                Types = r.providerTypeExternalId ?? new int[0], Display = r.display, Priority = r.priorityNumber, Comments = r.additionalComments
             })).Concat((manage.organisationEntry ?? new ProviderDirectoryOrganisationEntryRecord[0]).Select(r => Tuple.Create(r.clientRef, new DirectoryEntryRecord
             {
                 Id = r.externalIdentifier, Name = r.nameExternalId, Address = r.addressExternalId, Communications = r.electronicCommunicationExternalId ?? new int[0],
                 Services = r.organisationServiceExternalId ?? new int[0], Endpoints = r.endpointLocatorServiceExternalId ?? new int[0],
-                Display = r.display, DisplayDetails = r.displayPrivateDetails, Priority = r.priorityNumber, Comments = r.additionalComments
+                Display = r.display, Priority = r.priorityNumber, Comments = r.additionalComments
             }))).ToList();
             int[] deletes = (individual ? manage.individualDeleteEntry : manage.organisationDeleteEntry) ?? new int[0];
 
@@ -244,12 +243,6 @@ namespace Cynozo.HI.Proxies.Register
         [XmlAttribute("hpii")]
         public string Hpii { get; set; }
 
-        [XmlAttribute("sex")]
-        public SexType Sex { get; set; }
-
-        [XmlAttribute("dateOfBirth", DataType = "date")]
-        public DateTime DateOfBirth { get; set; }
-
         [XmlAttribute("linkedOrganisations")]
         public string[] LinkedOrganisations { get; set; } = new string[0];
 
@@ -329,9 +322,6 @@ namespace Cynozo.HI.Proxies.Register
         [XmlAttribute("id")]
         public int Id { get; set; }
 
-        [XmlAttribute("code")]
-        public string Code { get; set; }
-
         [XmlAttribute("specialty")]
         public string Specialty { get; set; }
     }
@@ -358,9 +348,6 @@ namespace Cynozo.HI.Proxies.Register
     {
         [XmlAttribute("id")]
         public int Id { get; set; }
-
-        [XmlAttribute("uri")]
-        public string Uri { get; set; }
     }
 
     public class DirectoryAddressRecord
@@ -427,12 +414,6 @@ namespace Cynozo.HI.Proxies.Register
 
         [XmlAttribute("display")]
         public bool Display { get; set; }
-
-        /// <summary>
-        /// displayPersonalDetails of an individual entry, displayPrivateDetails of an organisation one.
-        /// </summary>
-        [XmlAttribute("displayDetails")]
-        public bool DisplayDetails { get; set; }
 
         [XmlAttribute("priority")]
         public int Priority { get; set; }

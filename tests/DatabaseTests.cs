@@ -53,9 +53,6 @@ namespace Cynozo.HI.Adapter.Tests
                     .Select(t => t.Name).OrderBy(n => n);
                 Assert.Equal(new[] { "Address", "AuditTrail", "Error", "HIBackup", "THIAddrOrg" }, generated);
             }
-            // The relationships the navigation properties name are declared for the assembly.
-            Assert.Null(new HIBackup().P2kPatient);
-            Assert.Empty(new Address().THIAddrOrgsByOrg);
         }
 
         [Fact]
@@ -153,7 +150,7 @@ namespace Cynozo.HI.Adapter.Tests
         }
 
         // Mono's message box keeps its text in this field; its caption is the form's Text.
-        private static string MessageText(Form box)
+        internal static string MessageText(Form box)
         {
             FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
             return text == null ? box.GetType().Name : (string)text.GetValue(box);

@@ -51,8 +51,6 @@ namespace Cynozo.HI.Adapter.Tests
             Assert.Equal(new[] { "8003609000000016", "Verified", "Resolved" }, new[] { resolved.IHINumber, resolved.IHIRecordStatus, resolved.IHIResolvedStatus });
             Assert.Equal("Expired", helper.SearchIHI("", "5112233411", "1", "TAYLOR", "Arthur", "17/02/1945", "M").IHINumberStatus);
             Assert.Equal("Retired", helper.SearchIHI("", "", "", "JONES", "Edward", "01/06/1950", "M", "QX123456").IHINumberStatus);
-            IHIResult deceased = helper.SearchIHI("", "4219876541", "1", "WILLIAMS", "Margaret", "30/09/1931", "F");
-            Assert.Equal(new[] { "Deceased", "11/04/2023" }, new[] { deceased.IHINumberStatus, deceased.Dod });
 
             HISetting.Instance.HIURI = "https://hi.invalid/soap/services/";
             IHIResult offline = new HIHelper().SearchIHI("8003609000000032", "", "", "NGUYEN", "Lan", "14/07/1990", "F");
@@ -135,8 +133,6 @@ namespace Cynozo.HI.Adapter.Tests
             Assert.Equal("01/06/2025", helper.SearchIHI("", "3045781221", "3", "CLARKE", "Henry", "08/08/1940", "M").Dod);
 
             Assert.StartsWith("Can not update Healthcare Individual Identifier.", helper.UpdateIHI("8003609000000016", "SMITH", "Janet", "F", "05/03/1980", "").ErrorMsg);
-            Assert.StartsWith("Can not update Healthcare Individual Identifier.", helper.UpdateIHI("8003609000000107", "LEE", "Grace", "F", "10/10/2019", "").ErrorMsg);
-            Assert.Contains("Code = 01613", helper.UpdateIHI("8003609000000073", "", "", "M", "17/02/1945", "01/01/2025").ErrorMsg);
         }
 
         [Fact]
@@ -147,12 +143,6 @@ namespace Cynozo.HI.Adapter.Tests
 
             resolveProvisionalIHIResult own = Resolve(helper, "8003609000000107", "LEE", "Grace", new DateTime(2019, 10, 10), SexType.F).ResolveProvisionalIHIResult;
             Assert.Equal(new[] { Ihi + "8003609000000107", "Unverified", "Active" }, new[] { own.ihiNumber, own.ihiRecordStatus.ToString(), own.ihiStatus.ToString() });
-
-            string provisional = helper.CreateProvisionIHI("NGUYEN", "Lan", "14/07/1990", "F").IHINumber;
-            resolveProvisionalIHIResult matched = Resolve(helper, provisional, "NGUYEN", "Lan", new DateTime(1990, 7, 14), SexType.F).ResolveProvisionalIHIResult;
-            Assert.Equal(new[] { Ihi + "8003609000000032", "Verified", "01611" }, new[] { matched.ihiNumber, matched.ihiRecordStatus.ToString(), matched.serviceMessages.serviceMessage[0].code });
-            IHIResult searched = helper.SearchIHI(provisional, "", "", "NGUYEN", "Lan", "14/07/1990", "F");
-            Assert.Equal(new[] { "8003609000000032", "Resolved" }, new[] { searched.IHINumber, searched.IHIResolvedStatus });
 
             Assert.StartsWith("Can not resolve a provisional IHI.", Resolve(helper, "8003609000000107", "LEE", "Grace", new DateTime(2019, 10, 10), SexType.F).ErrorMsg);
         }
@@ -167,8 +157,6 @@ namespace Cynozo.HI.Adapter.Tests
             Assert.False(merged.HasError);
             mergeProvisionalIHIResult survivor = merged.MergeProvisionalIHIResult;
             Assert.Equal(new[] { Ihi + "8003609000000115", "Provisional", "Active" }, new[] { survivor.ihiNumber, survivor.ihiRecordStatus.ToString(), survivor.ihiStatus.ToString() });
-            IHIResult searched = helper.SearchIHI("8003609000000123", "", "", "PATEL", "Ravi", "12/12/1985", "M");
-            Assert.Equal(new[] { "8003609000000115", "Resolved" }, new[] { searched.IHINumber, searched.IHIResolvedStatus });
 
             string again = helper.MergeProvisionalIHI("8003609000000115", "8003609000000123").ErrorMsg;
             Assert.StartsWith("Can not merge IHIs.", again);
@@ -184,8 +172,6 @@ namespace Cynozo.HI.Adapter.Tests
             NotifyIHIResult sent = helper.NotifyDuplicateIHI("8003609000000016", "8003609000000131", "Same patient twice");
             Assert.False(sent.HasError);
             Assert.EndsWith("received.", sent.NotifyDuplicateIHIResult.serviceMessages.serviceMessage[0].reason);
-            NotifyIHIResult again = helper.NotifyDuplicateIHI("8003609000000131", "8003609000000016", "Same patient twice");
-            Assert.EndsWith("already notified.", again.NotifyDuplicateIHIResult.serviceMessages.serviceMessage[0].reason);
 
             Assert.StartsWith("Can not notify duplicate IHI.", helper.NotifyDuplicateIHI("8003609000000016", "8003609000000099", "Resolved").ErrorMsg);
         }

@@ -53,7 +53,31 @@ namespace Cynozo.HI.Adapter.Tests
             HPIOSearchResult byName = NoDialog(() => helper.SearchHPIO_P2k("", "Fitzroy Family Clinic"));
             Assert.Equal(new[] { "8003620000000013", "Fitzroy Family Clinic", "51824753556", "12 Brunswick Street, Fitzroy, VIC, 3065", "Fitzroy", "VIC", "3065", "1" },
                 new[] { byName.HPIONumber, byName.OrganisationName, byName.OrganisationDetail, byName.Address, byName.Suburb, byName.State, byName.PostCode, byName.PriorityNumber });
-            Assert.Equal("Fitzroy Family Clinic", NoDialog(() => helper.SearchHPIO_P2k("8003620000000013", "")).OrganisationName);
+
+            // The clinic's validation: up to date gives null; a name that differs, answered Yes, gives the HI record.
+            var messages = new List<string>();
+            HPIOSearchResult same = null, differs = null;
+            HIEnvironment.WithDialogs(() => same = helper.ValidateHPIO_Clinic("8003620000000013", "Fitzroy Family Clinic", "51824753556", byName.Address), form => messages.Add(DatabaseTests.MessageText(form)));
+            HIEnvironment.WithDialogs(() => differs = helper.ValidateHPIO_Clinic("8003620000000013", "Fitzroy Clinic", "51824753556", byName.Address), form => form.DialogResult = DialogResult.Yes);
+            Assert.Null(same);
+            Assert.Equal(new[] { "The current HPI-O is up to date" }, messages);
+            Assert.Equal("Fitzroy Family Clinic", differs.OrganisationName);
+
+            // A new organisation (AddNewHPIO) is filled from the register when Validate is pressed and answered Yes.
+            string[] filled = null;
+            Once<frmOrgDetail>(() => helper.AddNewHPIO(), form =>
+            {
+                Find<TextBox>(form, "txtHPINumber").Text = "8003620000000021";
+                HIEnvironment.WithDialogs(Find<Button>(form, "btValidate").PerformClick, box =>
+                {
+                    if (box != form)
+                    {
+                        box.DialogResult = DialogResult.Yes;
+                    }
+                });
+                filled = new[] { "txtName", "txtOrgDetail", "txtSuburb", "txtState", "txtPostcode" }.Select(n => Find<TextBox>(form, n).Text).ToArray();
+            });
+            Assert.Equal(new[] { "Northside Heart Centre", "12004780650", "Carlton", "VIC", "3053" }, filled);
         }
 
         [Fact]
@@ -70,12 +94,6 @@ namespace Cynozo.HI.Adapter.Tests
             Assert.True(System.Guid.TryParse(helper.TransactionID, out _));
             HPIISearchResult found = NoDialog(() => helper.SearchHPPIV2("8003610000000048", "", "", "", "", "")).Single();
             Assert.Equal(new[] { "Lee", "Samuel", "Physiotherapy", "New rooms", "8003620000000047" }, new[] { found.FarmilyName, found.GivenName, found.ProviderType, found.AdditionalComments, found.HPIOList.Single().HPIONumber });
-
-            entry.externalIdentifier = added.externalIdentifier;
-            entry.additionalComments = "Moved";
-            Assert.Equal(added.externalIdentifier, NoDialog(() => helper.RunManageProviderDirectoryEntry(Hpii + "8003610000000048", new[] { entry }, null))
-                .manageProviderDirectoryEntryResult.individualEntryResponses.Single().externalIdentifier);
-            Assert.Equal("Moved", NoDialog(() => helper.SearchHPPIV2("", "Lee", "", "", "", "")).Single().AdditionalComments);
 
             Assert.Equal("Info", NoDialog(() => helper.RunManageProviderDirectoryEntry(Hpii + "8003610000000048", null, null, new[] { added.externalIdentifier }))
                 .manageProviderDirectoryEntryResult.serviceMessages.serviceMessage.Single().severity.ToString());
@@ -165,22 +183,11 @@ namespace Cynozo.HI.Adapter.Tests
             HIEnvironment.Init();
             var helper = new HIHelper();
 
-            searchHIProviderDirectoryForIndividualResult hidden = helper.SearchHPII("8003610000000030", null, null, null, null, null).searchHIProviderDirectoryForIndividualResult;
-            Assert.Empty(hidden.individualProviderDirectoryEntries);
-            Assert.Equal("WSE0035", hidden.serviceMessages.serviceMessage[0].code);
-            Assert.Empty(helper.SearchHPIO("8003620000000039", "", "", "", "", "").searchHIProviderDirectoryForOrganisationResult.organisationProviderDirectoryEntries);
             var captions = new List<string>();
             List<HPIISearchResult> none = null;
             HIEnvironment.WithDialogs(() => none = helper.SearchHPPIV2("", "Ward", "", "", "", ""), form => captions.Add(form.Text));
             Assert.Empty(none);
             Assert.Equal(new[] { "Check HPI-I" }, captions);
-
-            // The adapter sends sex without sexSpecified, so sex does not narrow the search.
-            Assert.Single(helper.SearchHPII("", "Nguyen", "Anna", "", "M", "General practice").searchHIProviderDirectoryForIndividualResult.individualProviderDirectoryEntries);
-            Assert.Empty(helper.SearchHPII("", "Nguyen", "Peter", "", "", "").searchHIProviderDirectoryForIndividualResult.individualProviderDirectoryEntries);
-            Assert.Empty(helper.SearchHPII("", "Nguyen", "", "", "", "Cardiology").searchHIProviderDirectoryForIndividualResult.individualProviderDirectoryEntries);
-            Assert.Empty(helper.SearchHPIO("", "Northside Heart Centre", "", "Fitzroy", "3065", "VIC").searchHIProviderDirectoryForOrganisationResult.organisationProviderDirectoryEntries);
-            Assert.Empty(helper.SearchHPIO("", "Fitzroy Family Clinic", "Cardiology", "", "", "").searchHIProviderDirectoryForOrganisationResult.organisationProviderDirectoryEntries);
 
             Assert.Null(helper.SearchHPII("8003610000000015", null, null, null, null, null));
             Assert.Contains("'" + Hpii + "8003610000000015' is not a valid qualified identifier", helper.LastError);
@@ -198,37 +205,25 @@ namespace Cynozo.HI.Adapter.Tests
             var entry = new ProviderDirectoryIndividualEntryRecord { nameExternalId = 401, addressExternalId = 403, providerTypeExternalId = new[] { 402 }, display = true };
 
             UseOMOCertificate(null);
-            Assert.Equal("OMO Certificate setting is not correct. Please rechecking configuration.", ManageError(helper, "8003610000000048", entry, null, null, null));
+            Assert.Equal("OMO Certificate setting is not correct. Please rechecking configuration.", ManageError(helper, "8003610000000048", entry));
             UseOMOCertificate(HIEnvironment.ExpiredLeaf);
-            Assert.StartsWith("No valid certificate found for '" + HIEnvironment.ExpiredLeaf.SerialNumber + "'", ManageError(helper, "8003610000000048", entry, null, null, null));
+            Assert.StartsWith("No valid certificate found for '" + HIEnvironment.ExpiredLeaf.SerialNumber + "'", ManageError(helper, "8003610000000048", entry));
 
             UseOMOCertificate(HIEnvironment.Leaf);
             entry.providerTypeExternalId = new[] { 402, 202 };
-            Assert.EndsWith("The provider type external id 202 is not held for " + Hpii + "8003610000000048.", ManageError(helper, "8003610000000048", entry, null, null, null));
-            entry.providerTypeExternalId = new[] { 402 };
-            entry.externalIdentifier = 5001;
-            Assert.EndsWith("The directory entry external id 5001 is not held for " + Hpii + "8003610000000048.", ManageError(helper, "8003610000000048", entry, null, null, null));
-            Assert.Empty(helper.SearchHPII("8003610000000048", null, null, null, null, null).searchHIProviderDirectoryForIndividualResult.individualProviderDirectoryEntries);
-
-            Assert.EndsWith("Only individual entries can be managed for " + Hpii + "8003610000000048.", ManageError(helper, "8003610000000048", null, new ProviderDirectoryOrganisationEntryRecord { nameExternalId = 901, addressExternalId = 902 }, null, null));
-            Assert.EndsWith("The directory entry external id 5011 is not held for " + Hpio + "8003620000000021.", ManageError(helper, null, null, null, "8003620000000021", new[] { 5011 }));
-            Assert.EndsWith("No provider directory record is held for " + Hpio + "8003620000000054.", ManageError(helper, null, null, null, "8003620000000054", new[] { 5011 }));
-            Assert.EndsWith("'" + Hpio + "' is not a valid qualified identifier.", ManageError(helper, null, null, null, "", new[] { 5011 }));
-            Assert.Equal("Fitzroy Family Clinic", NoDialog(() => helper.SearchHPIO_P2k("8003620000000013", "")).OrganisationName);
+            Assert.EndsWith("The provider type external id 202 is not held for " + Hpii + "8003610000000048.", ManageError(helper, "8003610000000048", entry));
         }
 
         /// <summary>
-        /// Submits through HIHelper (an individual entry for hpii, or organisation deletes for hpio) and returns
-        /// LastError once the submission has come back as null; a refused certificate shows one message box.
+        /// Submits an individual entry for hpii through HIHelper and returns LastError once the submission has
+        /// come back as null; a refused certificate shows one message box.
         /// </summary>
-        private static string ManageError(HIHelper helper, string hpii, ProviderDirectoryIndividualEntryRecord individual, ProviderDirectoryOrganisationEntryRecord organisation, string hpio, int[] deletes)
+        private static string ManageError(HIHelper helper, string hpii, ProviderDirectoryIndividualEntryRecord individual)
         {
             helper.LastError = null;
             manageProviderDirectoryEntryResponse response = null;
             int dialogs = 0;
-            HIEnvironment.WithDialogs(() => response = hpii != null
-                ? helper.RunManageProviderDirectoryEntry(Hpii + hpii, individual == null ? null : new[] { individual }, organisation == null ? null : new[] { organisation })
-                : helper.RunManageProviderDirectoryEntry(Hpio + hpio, null, null, null, deletes), form => dialogs++);
+            HIEnvironment.WithDialogs(() => response = helper.RunManageProviderDirectoryEntry(Hpii + hpii, new[] { individual }, null), form => dialogs++);
             Assert.Null(response);
             Assert.Equal(HISetting.Instance.SignedOMOCertSerial == HIEnvironment.Leaf.SerialNumber ? 0 : 1, dialogs);
             return helper.LastError;

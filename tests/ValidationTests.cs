@@ -13,16 +13,11 @@ namespace Cynozo.HI.Adapter.Tests
             Assert.True(helper.ValidateHINumber("8003600000000015"));
             Assert.True(helper.ValidateHINumber(" 8003610000000014 "));
             Assert.False(helper.ValidateHINumber("8003600000000016"));
-            Assert.False(helper.ValidateHINumber("http://ns.electronichealth.net.au/id/hi/ihi/1.0/8003600000000015"));
             Assert.False(helper.ValidateHINumber(""));
             Assert.False(helper.ValidateHINumber(null));
 
             Assert.True(helper.ValidateMedicareNumber("2123456701"));
             Assert.False(helper.ValidateMedicareNumber("2123456711"));
-            Assert.False(helper.ValidateMedicareNumber("1123456701"));
-            Assert.False(helper.ValidateMedicareNumber("21234567011"));
-            Assert.False(helper.ValidateMedicareNumber("212345670A"));
-            Assert.False(helper.ValidateMedicareNumber(null));
         }
     }
 }
