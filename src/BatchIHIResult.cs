@@ -25,9 +25,9 @@ namespace Cynozo.HI.Adapter
 
         public IHIResult GetResult(int i)
         {
-            // Only the upper bound is checked, so a negative index throws, and calling this before
-            // SetResults throws because the array is still null.
-            if (i < _results.Count())
+            // Only the upper bound is checked, so a negative index throws. Before SetResults there
+            // is no result, as CountResults reports.
+            if (_results != null && i < _results.Count())
             {
                 return _results[i];
             }

@@ -147,7 +147,7 @@ namespace Cynozo.HI.Adapter
                 case "M": return SexType.M;
                 case "I": return SexType.I;
                 case "N": return SexType.N;
-                default: return SexType.F;
+                default: return SexType.N;
             }
         }
     }

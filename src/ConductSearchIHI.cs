@@ -126,19 +126,18 @@ namespace Cynozo.HI.Adapter
         }
 
         /// <summary>
-        /// Modifies cr.IHINumber in place, so calling this twice with the same criteria prefixes
-        /// the namespace twice.
+        /// Sends the IHI number with the namespace prefix and leaves cr.IHINumber as given, so the
+        /// same criteria can be searched again.
         /// </summary>
         public searchIHIResponse QueryIHI(IHISearchCriteria cr)
         {
             searchIHIResponse searchResponse = null;
 
+            string ihiNumber = cr.IHINumber;
             if (!string.IsNullOrEmpty(cr.IHINumber))
             {
-                cr.IHINumber = "http://ns.electronichealth.net.au/id/hi/ihi/1.0/" + cr.IHINumber;
+                ihiNumber = "http://ns.electronichealth.net.au/id/hi/ihi/1.0/" + cr.IHINumber;
             }
-
-            string ihiNumber = cr.IHINumber;
 
             // Later searches run only while no response exists or the previous one returned no IHI
             // number.
@@ -147,9 +146,8 @@ namespace Cynozo.HI.Adapter
             searchResponse = BasicSearch(ihiNumber, cr.FamilyName, cr.GivenName, cr.Dob, cr.Sex);
             }
 
-            // Reads searchIHIResult without a null check, so a response lacking a result throws
-            // here.
-            if (searchResponse == null || searchResponse.searchIHIResult.ihiNumber == null)
+            // A response lacking a result counts as one with no IHI number.
+            if (searchResponse == null || searchResponse.searchIHIResult == null || searchResponse.searchIHIResult.ihiNumber == null)
             {
                 if(cr.CanSearchMedicareBasic()) {
                 searchResponse = MCNSearch(cr.MCN, cr.IRN, cr.FamilyName, cr.GivenName, cr.Dob, cr.Sex);
@@ -158,7 +156,7 @@ namespace Cynozo.HI.Adapter
 
             // A DVA search runs only after both the basic and Medicare attempts gave no IHI
             // number.
-            if (searchResponse == null || searchResponse.searchIHIResult.ihiNumber == null)
+            if (searchResponse == null || searchResponse.searchIHIResult == null || searchResponse.searchIHIResult.ihiNumber == null)
             {
                 if(cr.CanSearchDVABasic())
                 {
@@ -187,7 +185,7 @@ namespace Cynozo.HI.Adapter
         }
 
         /// <summary>
-        /// Unrecognised values, including null, map to F.
+        /// Unrecognised values, including null, map to N (not stated).
         /// </summary>
         private SexType validateSexType(String  sexType) 
         {
@@ -197,7 +195,7 @@ namespace Cynozo.HI.Adapter
                 case "M": return SexType.M;
                 case "I": return SexType.I;
                 case "N": return SexType.N;
-                default: return SexType.F;
+                default: return SexType.N;
             }
         }
     }

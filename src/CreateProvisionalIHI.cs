@@ -61,8 +61,8 @@ namespace Cynozo.HI.Adapter
         }
 
         /// <summary>
-        /// Maps a one letter code to SexType. Matching is case sensitive, so "f" or null falls to
-        /// the default and is sent as the same value as "F".
+        /// Maps a one letter code to SexType. Matching is case sensitive, so "f", null or an empty
+        /// code falls to the default and is sent as N (not stated).
         /// </summary>
         public SexType validateSexType(string sexType)
         {
@@ -77,7 +77,7 @@ namespace Cynozo.HI.Adapter
                 case "N":
                     return SexType.N;
                 default:
-                    return SexType.F;
+                    return SexType.N;
             }
         }
     }

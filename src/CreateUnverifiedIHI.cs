@@ -62,7 +62,7 @@ namespace Cynozo.HI.Adapter
 
         /// <summary>
         /// Same mapping as in CreateProvisionalIHI: unknown, lowercase or null codes fall back to
-        /// the value used for "F".
+        /// N (not stated).
         /// </summary>
         public SexType validateSexType(string sexType)
         {
@@ -77,7 +77,7 @@ namespace Cynozo.HI.Adapter
                 case "N":
                     return SexType.N;
                 default:
-                    return SexType.F;
+                    return SexType.N;
             }
         }
     }

@@ -201,7 +201,7 @@ namespace Cynozo.HI.Adapter
             sqlBuilder.InitialCatalog = dbName;
             sqlBuilder.UserID = userName;
             sqlBuilder.Password = password;
-            sqlBuilder.ConnectTimeout=0;
+            sqlBuilder.ConnectTimeout=100;
             return sqlBuilder.ToString();
         }
 
@@ -1240,7 +1240,7 @@ namespace Cynozo.HI.Adapter
             }
             else
             {
-                if (response != null)
+                if (response != null && response.searchIHIResult != null)
                     messes = response.searchIHIResult.serviceMessages;
                 if (messes != null && messes.serviceMessage.Count() > 0)
                 {
@@ -1251,7 +1251,7 @@ namespace Cynozo.HI.Adapter
 
                 if (messes != null)
                 {
-                    if (messes.serviceMessage[0].code == "01439")
+                    if (messes.serviceMessage.Count() > 0 && messes.serviceMessage[0].code == "01439")
                     {
                         re.UnResolvedDate = DateTime.Now;
                     }
@@ -2127,6 +2127,7 @@ namespace Cynozo.HI.Adapter
                         UpdateNewHIStatusToLocal(patient, pReturned, ctx);
                     }
                 }
+                return !pReturned.HasError;
             }
             catch (Exception ex)
             {
@@ -2401,6 +2402,7 @@ namespace Cynozo.HI.Adapter
                         UpdateNewHIStatusToLocal(patient, pReturned);
                     }
                 }
+                return !pReturned.HasError;
             }
             catch (Exception ex)
             {
@@ -2647,7 +2649,7 @@ namespace Cynozo.HI.Adapter
                             IHIResult ret = new IHIResult();
                             if (itemResult != null)
                             {
-                                messes = itemResult.searchIHIResult.serviceMessages;
+                                messes = itemResult.searchIHIResult == null ? null : itemResult.searchIHIResult.serviceMessages;
                             }
                             if (messes != null && messes.serviceMessage.Count() > 0)
                             {

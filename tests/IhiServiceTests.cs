@@ -98,6 +98,10 @@ namespace Cynozo.HI.Adapter.Tests
             Assert.True(created.IHINumber.StartsWith("800360") && created.IHINumber.Length == 16 && helper.ValidateHINumber(created.IHINumber));
             Assert.Equal(created.IHINumber, helper.SearchIHI(created.IHINumber, "", "", "DOE", "Alex", "01/02/2024", "I").IHINumber);
 
+            // No sex recorded: the identity is created with sex not stated (N), not as female.
+            IHIResult unknownSex = helper.CreateProvisionIHI("DOE", "Kim", "03/04/2024", "");
+            Assert.Equal(unknownSex.IHINumber, helper.SearchIHI(unknownSex.IHINumber, "", "", "DOE", "Kim", "03/04/2024", "N").IHINumber);
+
             IHIResult refused = helper.CreateProvisionIHI("DOE", "Alex", "01/02/2124", "I");
             Assert.Null(refused.IHINumber);
             Assert.StartsWith("Can not create Provisional Healthcare Individual Identifier." + Environment.NewLine + "Highest Severity = Error", refused.ErrorMsg);
@@ -115,6 +119,9 @@ namespace Cynozo.HI.Adapter.Tests
             Assert.Equal(new[] { "Unverified", "Active" }, new[] { created.IHIRecordStatus, created.IHINumberStatus });
             Assert.True(created.IHINumber.StartsWith("800360") && helper.ValidateHINumber(created.IHINumber));
             Assert.Equal("Marco", helper.SearchIHI(created.IHINumber, "", "", "ROSSI", "", "09/09/1999", "M").Firstname);
+
+            IHIResult unknownSex = helper.CreateUnVerifiedIHI("ROSSI", "Gina", "10/10/1999", null);
+            Assert.Equal("Gina", helper.SearchIHI(unknownSex.IHINumber, "", "", "ROSSI", "", "10/10/1999", "N").Firstname);
         }
 
         [Fact]
