@@ -68,16 +68,19 @@ namespace Cynozo.HI.Adapter
 
         public static bool CheckConnection(string datasource, string catalog, bool intergratedSecutity, string username, string password)
         {
-            // Building the test string also overwrites the static ConnectionString, even when the
-            // test then fails.
+            // Building the test string also overwrites the static ConnectionString; a failed test
+            // puts the earlier string back.
+            string oldConnectionString = ConnectionString;
             SqlConnection con = new SqlConnection(BuildConnectionString(datasource, catalog, intergratedSecutity, username, password));
             try
             {
                 con.Open();
+                con.Close();
                 return true;
             }
             catch (Exception e)
             {
+                ConnectionString = oldConnectionString;
                 MessageBox.Show(e.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
@@ -188,8 +191,10 @@ namespace Cynozo.HI.Adapter
             }
             catch (Exception e)
             {
+                // The error is thrown on after its message, so a failed batch is not taken for one
+                // that returned nothing.
                 P2kGeneralUtils.ShowErrorMessage(e.Message + Environment.NewLine + aSqlStr, eErrroLevel.Error);
-                return null;
+                throw;
             }
         }
 
@@ -236,9 +241,9 @@ namespace Cynozo.HI.Adapter
             {
                 SqlConnection conn = OpenConection();
                 SqlCommand cm = new SqlCommand(aSqlStr, conn);
-                // The shared transaction belongs to a different connection than the one just
-                // opened, so attaching it here fails whenever a transaction is open, and the error
-                // is shown and false returned.
+                // While the shared transaction is open the command runs on its connection and
+                // joins it, as a command can carry only its own connection's transaction.
+                if (transaction != null) cm.Connection = transaction.Connection;
                 if (transaction != null) cm.Transaction = transaction;
 
                 cm.CommandTimeout = aTimeOut;
@@ -259,8 +264,9 @@ namespace Cynozo.HI.Adapter
             {
                 SqlConnection conn = OpenConection();
                 SqlCommand cm = new SqlCommand(aSqlStr, conn);
-                // As in the overload above, attaching a transaction from another connection makes
-                // the command fail whenever the shared transaction is open.
+                // As in the overload above, the command joins the shared transaction on its
+                // connection while it is open.
+                if (transaction != null) cm.Connection = transaction.Connection;
                 if (transaction != null) cm.Transaction = transaction;
                 cm.CommandTimeout = 0;
                 cm.ExecuteNonQuery();
@@ -307,6 +313,7 @@ namespace Cynozo.HI.Adapter
                 StreamReader sr = File.OpenText(sPathFile);
                 String str = sr.ReadLine();
                 String strTemp = "";
+                bool inComment = false;
                 ArrayList arrSqlStr = new ArrayList();
                 while (str != null)
                 {
@@ -332,9 +339,10 @@ namespace Cynozo.HI.Adapter
                         if (strTemp != "") arrSqlStr.Add(strTemp);
                         strTemp = "";
                     }
-                    else if (str.Trim().StartsWith("--") || str.Trim().StartsWith("/*") || str.Trim() == "")
+                    else if (inComment || str.Trim().StartsWith("--") || str.Trim().StartsWith("/*") || str.Trim() == "")
                     {
-                        // Nothing;
+                        // Nothing; the lines of a block comment are skipped up to the one that ends it.
+                        inComment = (inComment || str.Trim().StartsWith("/*")) && !str.Contains("*/");
                     }
                     else
                     {
@@ -357,22 +365,25 @@ namespace Cynozo.HI.Adapter
                         // transaction is rolled back and the method returns false.
                         if (obj.ToString().Substring(0, 4).ToUpper() == "EXEC")
                         {
-                            // A scalar result of "0" from an EXEC batch counts as failure.
-                            // Returning at this point skips both Rollback and Commit, so the
-                            // shared transaction stays open on a connection that is never closed.
+                            // A scalar result of "0" from an EXEC batch counts as failure, and the
+                            // shared transaction is rolled back.
                             object obj1 = ReturnSingleField(obj.ToString(), conn);
                             if (obj1 != null && obj1.ToString() == "0")
                             {
                                 P2kGeneralUtils.ShowErrorMessage(Environment.NewLine + obj.ToString(), eErrroLevel.Error);
+                                Rollback();
                                 return false;
                             }
                         }
                         else
                         {
                             // RunNonQuery reports its own errors and returns false without
-                            // throwing, so a failed statement shows a message but the loop goes on
-                            // and the batch is still committed with the others.
-                            RunNonQuery(obj.ToString(), conn);
+                            // throwing, so a failed statement rolls back the batches before it.
+                            if (!RunNonQuery(obj.ToString(), conn))
+                            {
+                                Rollback();
+                                return false;
+                            }
                         }
                         // Keeps the Windows Forms UI responsive between batches. It also lets
                         // other UI events run, and those may touch the static connection state.
@@ -391,7 +402,7 @@ namespace Cynozo.HI.Adapter
 
 
                 // Update for database
-                UpdateDatabase();
+                if (!UpdateDatabase()) return false;
 
                 // Convert data 
                 sPathFile = sConvertDataPathFile;
@@ -401,6 +412,7 @@ namespace Cynozo.HI.Adapter
                 sr = File.OpenText(sPathFile);
                 str = sr.ReadLine();
                 strTemp = "";
+                inComment = false;
                 arrSqlStr = new ArrayList();
 
                 while (str != null)
@@ -419,9 +431,10 @@ namespace Cynozo.HI.Adapter
                         if (strTemp != "") arrSqlStr.Add(strTemp);
                         strTemp = "";
                     }
-                    else if (str.Trim().StartsWith("--") || str.Trim().StartsWith("/*") || str.Trim() == "")
+                    else if (inComment || str.Trim().StartsWith("--") || str.Trim().StartsWith("/*") || str.Trim() == "")
                     {
-                        // Nothing;
+                        // Nothing; the lines of a block comment are skipped up to the one that ends it.
+                        inComment = (inComment || str.Trim().StartsWith("/*")) && !str.Contains("*/");
                     }
                     else
                     {
@@ -448,8 +461,8 @@ namespace Cynozo.HI.Adapter
                                 return false;
                             }
                         }
-                        else
-                            RunNonQuery(obj.ToString(), 0);
+                        else if (!RunNonQuery(obj.ToString(), 0))
+                            return false;
                         Application.DoEvents();
                     }
                     catch (Exception e)
@@ -473,6 +486,7 @@ namespace Cynozo.HI.Adapter
             StreamReader sr = File.OpenText(fileName);
             String str = sr.ReadLine();
             String strTemp = "";
+            bool inComment = false;
             ArrayList arrSqlStr = new ArrayList();
             while (str != null)
             {
@@ -490,9 +504,10 @@ namespace Cynozo.HI.Adapter
                     if (strTemp != "") arrSqlStr.Add(strTemp);
                     strTemp = "";
                 }
-                else if (str.Trim().StartsWith("--") || str.Trim().StartsWith("/*") || str.Trim() == "")
+                else if (inComment || str.Trim().StartsWith("--") || str.Trim().StartsWith("/*") || str.Trim() == "")
                 {
-                    // Nothing;
+                    // Nothing; the lines of a block comment are skipped up to the one that ends it.
+                    inComment = (inComment || str.Trim().StartsWith("/*")) && !str.Contains("*/");
                 }
                 else
                 {
@@ -515,12 +530,17 @@ namespace Cynozo.HI.Adapter
                         if (obj1 != null && obj1.ToString() == "0")
                         {
                             P2kGeneralUtils.ShowErrorMessage(Environment.NewLine + obj.ToString(), eErrroLevel.Error);
+                            Rollback();
                             return false;
                         }
                     }
                     else
                     {
-                        RunNonQuery(obj.ToString(), conn);
+                        if (!RunNonQuery(obj.ToString(), conn))
+                        {
+                            Rollback();
+                            return false;
+                        }
                     }
                     Application.DoEvents();
                 }
@@ -547,6 +567,7 @@ namespace Cynozo.HI.Adapter
                 StreamReader sr = File.OpenText(sPathFile);
                 String str = sr.ReadLine();
                 String strTemp = "";
+                bool inComment = false;
                 ArrayList arrSqlStr = new ArrayList();
                 while (str != null)
                 {
@@ -564,9 +585,10 @@ namespace Cynozo.HI.Adapter
                         if (strTemp != "") arrSqlStr.Add(strTemp);
                         strTemp = "";
                     }
-                    else if (str.Trim().StartsWith("--") || str.Trim().StartsWith("/*") || str.Trim() == "")
+                    else if (inComment || str.Trim().StartsWith("--") || str.Trim().StartsWith("/*") || str.Trim() == "")
                     {
-                        // Nothing;
+                        // Nothing; the lines of a block comment are skipped up to the one that ends it.
+                        inComment = (inComment || str.Trim().StartsWith("/*")) && !str.Contains("*/");
                     }
                     else
                     {
@@ -590,12 +612,17 @@ namespace Cynozo.HI.Adapter
                             if (obj1 != null && obj1.ToString() == "0")
                             {
                                 P2kGeneralUtils.ShowErrorMessage(Environment.NewLine + obj.ToString(), eErrroLevel.Error);
+                                Rollback();
                                 return false;
                             }
                         }
                         else
                         {
-                            RunNonQuery(obj.ToString(), conn);
+                            if (!RunNonQuery(obj.ToString(), conn))
+                            {
+                                Rollback();
+                                return false;
+                            }
                         }
                         Application.DoEvents();
                     }

@@ -206,12 +206,15 @@ namespace Cynozo.HI.Adapter
         {
             XmlSerializer s = new XmlSerializer(typeof(HISetting));
             StringWriter writer = new StringWriter();
-            // Serializes the shared instance, not this object, so Save on an object other than
-            // Instance writes the instance's values.
-            s.Serialize(writer, _instance);
+            // Serializes this object, which need not be Instance; Instance takes the saved values
+            // when it is this object or on Reload.
+            s.Serialize(writer, this);
             // The whole setting is kept as one XML string value; LoadFromRegistry reads the same
             // value name back.
-            GetRegistryKey().SetValue("HISetting", writer.ToString());
+            using (RegistryKey key = GetRegistryKey())
+            {
+                key.SetValue("HISetting", writer.ToString());
+            }
         }
 
         /// <summary>
@@ -229,6 +232,7 @@ namespace Cynozo.HI.Adapter
                 // A missing value reads as an empty string, which fails to deserialize and falls
                 // to the default settings below.
                 StringReader reader = new StringReader(key.GetValue("HISetting", "").ToString());
+                key.Close();
                 ret = s.Deserialize(reader) as HISetting;
             }
             catch
@@ -256,7 +260,10 @@ namespace Cynozo.HI.Adapter
             }
             // CreateSubKey opens the key when it exists and creates it otherwise, so reading never
             // fails on a missing key.
-            return key.CreateSubKey("SOFTWARE\\Talmevik\\Common");
+            using (key)
+            {
+                return key.CreateSubKey("SOFTWARE\\Talmevik\\Common");
+            }
         }
 
         /// <summary>
@@ -295,6 +302,7 @@ namespace Cynozo.HI.Adapter
             }
             else
             {
+                key.Close();
                 return string.Empty;
             }
 
@@ -308,6 +316,7 @@ namespace Cynozo.HI.Adapter
 
             var userName = key.GetValue("DBUserName").ToString();
             var pass = key.GetValue("DBPassword").ToString();
+            key.Close();
 
             // SqlConnectionStringBuilder quotes values itself, so a user name or password holding
             // ';' or '=' cannot break the string.
@@ -335,6 +344,7 @@ namespace Cynozo.HI.Adapter
             }
 
             var tmp = key.GetValue("DatabasePath").ToString().Trim();
+            key.Close();
 
             var tmpServerDir = tmp.Split('\\');
             if (tmpServerDir.Length > 1)
@@ -430,6 +440,7 @@ namespace Cynozo.HI.Adapter
                 // Same parsing as ReadDBInfoFromP2K: the first path segment names the server, or a
                 // drive letter means this machine.
                 serverDir = key.GetValue("DatabasePath").ToString().Trim('\\');
+                key.Close();
 
                 var tmpServerDir = serverDir.Split('\\');
                 if (tmpServerDir.Length > 1)

@@ -37,7 +37,7 @@ namespace Cynozo.HI.Adapter
         }
 
         /// <summary>
-        /// Save always writes the shared instance, so the values go into Instance itself first.
+        /// The values go into Instance itself, which is then saved.
         /// </summary>
         private void btnOK_Click(object sender, EventArgs e)
         {

@@ -128,6 +128,11 @@ namespace Cynozo.HI.Adapter.Tests
                     Find<Button>(form, "btnCancel").PerformClick();
                 });
                 Assert.Equal("ScreensUser", HISetting.Instance.HIUserID);
+
+                // A setting edited and saved on its own, not through Instance, is what is stored.
+                new HISetting { HIUserID = "Saved alone" }.Save();
+                HISetting.Instance.Reload();
+                Assert.Equal("Saved alone", HISetting.Instance.HIUserID);
             }
             finally
             {
