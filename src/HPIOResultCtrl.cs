@@ -39,7 +39,8 @@ namespace Cynozo.HI.Adapter
         /// </summary>
         public void ExpandAll(bool flag)
         {
-            grdSearchResult.Rows.ExpandAll(flag);
+            if (flag) grdSearchResult.Rows.ExpandAll(true);
+            else grdSearchResult.Rows.CollapseAll(true);
         }
 
         #region Infrastructure

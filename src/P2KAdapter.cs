@@ -11,8 +11,10 @@ namespace Cynozo.HI.Adapter
     {
         public bool LoadHISetting()
         {
-            frmHISetting frm = new frmHISetting();
-            frm.ShowDialog();
+            using (frmHISetting frm = new frmHISetting())
+            {
+                frm.ShowDialog();
+            }
             // Returns true whatever way the dialog was closed.
             return true;
         }
@@ -54,10 +56,12 @@ namespace Cynozo.HI.Adapter
 
         public void ShowAuditTrail()
         {
-            frmHIAuditTrail frm = new frmHIAuditTrail();
-            frm.HidePatientGuid = true;
-            frm.HidePatientId = false;
-            frm.ShowDialog();
+            using (frmHIAuditTrail frm = new frmHIAuditTrail())
+            {
+                frm.HidePatientGuid = true;
+                frm.HidePatientId = false;
+                frm.ShowDialog();
+            }
         }
 
         /// <summary>
@@ -150,8 +154,10 @@ namespace Cynozo.HI.Adapter
 
         public void ShowSearchHPIO()
         {
-            frmSearchHPIO frm = new frmSearchHPIO();
-            frm.ShowDialog();
+            using (frmSearchHPIO frm = new frmSearchHPIO())
+            {
+                frm.ShowDialog();
+            }
         }
     }
 }

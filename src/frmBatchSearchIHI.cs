@@ -76,18 +76,22 @@ namespace Cynozo.HI.Adapter
             worker.RunWorkerAsync();
         }
         /// <summary>
-        /// Runs after every lookup, including one that ended with an error or sent nothing. Update
-        /// is therefore enabled even when no results arrived.
+        /// Runs after every lookup. A lookup that threw is reported and leaves Update disabled; one
+        /// that ended with a batch error or sent nothing still enables Update, with no results.
         /// </summary>
         public void EnableLookupButton(object sender, System.ComponentModel.RunWorkerCompletedEventArgs args)
         { 
 
             btnLookup.Enabled = true;
-            btnUpdate.Enabled = true;
+            btnUpdate.Enabled = args.Error == null;
             UpdateRowColor();
             lblLookupUpdate.Text = "";
             gridPatient.Refresh();
             this.Cursor = Cursors.Arrow;
+            if (args.Error != null)
+            {
+                MessageBox.Show(args.Error.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
         }
         /// <summary>
         /// The order matters: RunSearch builds and sends the request, and UpdateResults copies the
@@ -102,7 +106,8 @@ namespace Cynozo.HI.Adapter
            RunSearch();
            if (_results != null && _results.HasError)
            {
-               MessageBox.Show(_results.ErrorMsg, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+               // Search runs on the worker thread, so the warning is shown on the form's own thread.
+               Invoke(new Action(() => MessageBox.Show(_results.ErrorMsg, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning)));
                return;
            }
            UpdateResults();
@@ -332,8 +337,9 @@ namespace Cynozo.HI.Adapter
                         }
                         // Looks for another patient already holding the returned number. The
                         // patient's own record is excluded so that it does not count as a
-                        // duplicate.
-                        if (cxt.P2kPatients.Where(c => c.PatientId != localId && c.IHINumber == p.HISIHINumber).FirstOrDefault() != null)
+                        // duplicate. An empty returned number is not looked for, as every other
+                        // patient without an IHI would match it.
+                        if (!string.IsNullOrEmpty(p.HISIHINumber) && cxt.P2kPatients.Where(c => c.PatientId != localId && c.IHINumber == p.HISIHINumber).FirstOrDefault() != null)
                         {
 
                             res = "The IHI is already associated with a different patient health record.";
@@ -350,10 +356,11 @@ namespace Cynozo.HI.Adapter
                         }
                         else 
                         {
-                            // Rows whose local values already equal the returned values are not
-                            // written or counted, but they are unselected. If every selected row
-                            // is like this, the summary reports that nothing was updated.
-                            if (p != null &&
+                            // Rows whose local values already equal the returned values, or with
+                            // no IHI returned, are not written or counted, but they are unselected.
+                            // If every selected row is like this, the summary reports that nothing
+                            // was updated.
+                            if (p != null && !string.IsNullOrEmpty(p.HISIHINumber) &&
                             ((p.IHINumber ?? "") != (p.HISIHINumber ?? "") ||
                             (p.IHINumberStatus ?? "") != (p.HISIHINumberStatus ?? "") ||
                             (p.IHIRecordStatus ?? "") != (p.HISIHIRecordStatus ?? "")))
@@ -466,7 +473,7 @@ namespace Cynozo.HI.Adapter
                         if (localPatient != null)
                         {
                             Talmevik.Core.Dal.Controllers.ContactController ctrl = new Talmevik.Core.Dal.Controllers.ContactController(localPatient.ContactGUID);
-                            if (ctrl.GetIHINumberExist(p.HISIHINumber) != null)
+                            if (!string.IsNullOrEmpty(p.HISIHINumber) && ctrl.GetIHINumberExist(p.HISIHINumber) != null)
                             {
                                 res = "The IHI is already associated with a different patient health record.";
                             }
@@ -482,7 +489,7 @@ namespace Cynozo.HI.Adapter
                         }
                         else
                         {
-                            if (p != null &&
+                            if (p != null && !string.IsNullOrEmpty(p.HISIHINumber) &&
                             ((p.IHINumber ?? "") != (p.HISIHINumber ?? "") ||
                             (p.IHINumberStatus ?? "") != (p.HISIHINumberStatus ?? "") ||
                             (p.IHIRecordStatus ?? "") != (p.HISIHIRecordStatus ?? "")))

@@ -71,13 +71,15 @@ namespace Cynozo.HI.Adapter
         public void EnableLookupButton(object sender, System.ComponentModel.RunWorkerCompletedEventArgs args)
         {
             btnLookup.Enabled = true;
-            // Update stays disabled until a lookup has finished, so the HIS columns are filled
-            // before any assignment.
-            btnUpdate.Enabled = true;
+            // Update stays disabled until a lookup has finished without throwing, so the HIS
+            // columns are filled before any assignment.
+            btnUpdate.Enabled = args.Error == null;
             UpdateRowColor();
             lblLookupUpdate.Text = "";
             gridPatient.Refresh();
             this.Cursor = Cursors.Arrow;
+            if (args.Error != null)
+                MessageBox.Show(args.Error.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
         }
 
@@ -91,7 +93,8 @@ namespace Cynozo.HI.Adapter
              RunSearch();
             if (_results != null && _results.HasError)
             {
-                MessageBox.Show(_results.ErrorMsg , Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                // Search runs on the worker thread, so the warning is shown on the form's own thread.
+                Invoke(new Action(() => MessageBox.Show(_results.ErrorMsg , Text, MessageBoxButtons.OK, MessageBoxIcon.Warning)));
                 return;
             }
             UpdateResults();
@@ -183,11 +186,12 @@ namespace Cynozo.HI.Adapter
                 var p = row.ListObject as PatientDataP2K;
                 if (p == null)
                     continue;
-                // Rows with no error and no difference keep their previous colour and tick state.
+                // Rows with no error and no difference keep their previous colour and tick state. A
+                // row with no IHI returned shows no difference, as nothing came back to store.
                 if (string.IsNullOrEmpty(p.Message))
                 {
                     //find difference
-                    if ((p.IHINumber ?? "") != (p.HISIHINumber ?? "") || (p.HISIHINumberStatus ?? "") != (p.IHINumberStatus ?? "") || (p.HISIHIRecordStatus ?? "") != (p.IHIRecordStatus ?? ""))
+                    if (!string.IsNullOrEmpty(p.HISIHINumber) && ((p.IHINumber ?? "") != (p.HISIHINumber ?? "") || (p.HISIHINumberStatus ?? "") != (p.IHINumberStatus ?? "") || (p.HISIHIRecordStatus ?? "") != (p.IHIRecordStatus ?? "")))
                     {
                         row.Appearance.ForeColor = Color.Blue;
                         row.Cells["Select"].Value = true;
@@ -261,8 +265,9 @@ namespace Cynozo.HI.Adapter
                     if (!chkUnverifiedIHIs.Checked && patient.HISIHIRecordStatus == "Unverified")
                         errormsg = "The local policy prevents the automatic association of an Unverified IHI";
                     // Any other patient already holding the returned IHI blocks the assignment, so
-                    // one IHI never ends up on two local records through this screen.
-                    if (ctx.P2kPatients.Where(p => p.PatientId != localid && p.IHINumber == patient.HISIHINumber).FirstOrDefault() != null)
+                    // one IHI never ends up on two local records through this screen. With no IHI
+                    // returned there is nothing to compare, as other patients without one match.
+                    if (!string.IsNullOrEmpty(patient.HISIHINumber) && ctx.P2kPatients.Where(p => p.PatientId != localid && p.IHINumber == patient.HISIHINumber).FirstOrDefault() != null)
                         errormsg = "The IHI is already associated with a different patient health record";
                     if (errormsg != string.Empty)
                     {
@@ -281,9 +286,10 @@ namespace Cynozo.HI.Adapter
                         if (patient != null)
                         {
                             // ValidateOrUpdatePatient is only called when the returned values
-                            // differ from the stored ones. Identical rows are just unticked and
-                            // are not counted; a row refused with a message counts as failed only.
-                            if ((patient.IHINumber ?? "") != (patient.HISIHINumber ?? "") || (patient.IHINumberStatus ?? "") != (patient.HISIHINumberStatus ?? "") || (patient.IHIRecordStatus ?? "") != (patient.HISIHIRecordStatus ?? ""))
+                            // differ from the stored ones. Identical rows, and rows with no IHI
+                            // returned, are just unticked and are not counted; a row refused with a
+                            // message counts as failed only.
+                            if (!string.IsNullOrEmpty(patient.HISIHINumber) && ((patient.IHINumber ?? "") != (patient.HISIHINumber ?? "") || (patient.IHINumberStatus ?? "") != (patient.HISIHINumberStatus ?? "") || (patient.IHIRecordStatus ?? "") != (patient.HISIHIRecordStatus ?? "")))
                             {
                                 var errormessage = string.Empty;
                                 var result = new IHIResult();

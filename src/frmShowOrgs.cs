@@ -47,9 +47,11 @@ namespace Cynozo.HI.Adapter
             Address address = e.Row.ListObject as Address;
             if (address != null)
             {
-                var dialog = new frmOrgDetail();
-                dialog.Org = address;
-                dialog.ShowDialog(this);
+                using (var dialog = new frmOrgDetail())
+                {
+                    dialog.Org = address;
+                    dialog.ShowDialog(this);
+                }
                 DataSource = HIDal.Instance.GetHIOrgs(this.AddressId);
             }
         }

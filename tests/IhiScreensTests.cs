@@ -94,6 +94,39 @@ namespace Cynozo.HI.Adapter.Tests
             Assert.Equal(new object[] { "P4", Color.Empty, false, "", "" }, rows[3]);
         }
 
+        /// <summary>
+        /// A service address that is no URI (the lookup throws) and one out of reach (the batch comes
+        /// back with an error): each form shows one warning, on its own thread, and ticks no row.
+        /// </summary>
+        [Fact]
+        public void BatchFormsWarnOnTheirThreadOfALookupThatFailsAndTickNoRow()
+        {
+            HIEnvironment.Init();
+            try
+            {
+                foreach (string address in new[] { "hi.invalid", "https://hi.invalid/soap/services/" })
+                {
+                    HISetting.Instance.HIURI = address;
+                    foreach (Form batch in new Form[] { new frmBatchSearchIHI { ArrayPatients = BatchPatients() }, new frmBatchSearchIHIV2 { ArrayPatients = BatchPatients() } })
+                    {
+                        using (batch)
+                        {
+                            batch.Show();
+                            var warnings = new List<bool>();
+                            List<object[]> rows = null;
+                            HIEnvironment.WithDialogs(() => rows = LookUp(batch), box => warnings.Add(box.InvokeRequired));
+                            Assert.Equal(new[] { false }, warnings);
+                            Assert.DoesNotContain(true, rows.Select(row => row[2]));
+                        }
+                    }
+                }
+            }
+            finally
+            {
+                HIEnvironment.Init();
+            }
+        }
+
         [Fact]
         public void SettingsDialogFromCheckHISettingSavesWhatTheUserTypesAndCancelLeavesTheSetting()
         {
