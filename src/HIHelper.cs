@@ -207,36 +207,36 @@ namespace Cynozo.HI.Adapter
 
         private string GetValueCalvotor(string key, bool IsUserScrope)
         {
-            RegistryKey userMode = null;
+            RegistryKey baseKey = null;
 
             if (IsUserScrope)
             {
                 if (Environment.Is64BitOperatingSystem)
-                    userMode = RegistryKey.OpenBaseKey(RegistryHive.CurrentUser, RegistryView.Registry64);
+                    baseKey = RegistryKey.OpenBaseKey(RegistryHive.CurrentUser, RegistryView.Registry64);
                 else
-                    userMode = RegistryKey.OpenBaseKey(RegistryHive.CurrentUser, RegistryView.Registry32);
+                    baseKey = RegistryKey.OpenBaseKey(RegistryHive.CurrentUser, RegistryView.Registry32);
             }
             else
             {
                 try
                 {
                     if (Environment.Is64BitOperatingSystem)
-                        userMode = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64);
+                        baseKey = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64);
                     else
-                        userMode = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32);
+                        baseKey = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32);
                 }
                 catch { }          
             }
-            if (userMode == null)
+            if (baseKey == null)
             {
                 return string.Empty;
             }
 
-            RegistryKey key32 = userMode.OpenSubKey(GetSubKeyPath(IsUserScrope));
-            if (key32 == null)
+            RegistryKey subKey = baseKey.OpenSubKey(GetSubKeyPath(IsUserScrope));
+            if (subKey == null)
                 return string.Empty;
             else
-                return key32.GetValue(key).ToString();
+                return subKey.GetValue(key).ToString();
         }
 
 
@@ -433,28 +433,28 @@ namespace Cynozo.HI.Adapter
             try
             {
                 string keyPath = @"SOFTWARE\Talmevik\Common";
-                RegistryKey userMode = null;
+                RegistryKey baseKey = null;
                 if (Environment.Is64BitOperatingSystem)
                 {
-                    userMode = RegistryKey.OpenBaseKey(RegistryHive.CurrentUser, RegistryView.Registry64);
+                    baseKey = RegistryKey.OpenBaseKey(RegistryHive.CurrentUser, RegistryView.Registry64);
                 }
                 else
                 {
-                    userMode = RegistryKey.OpenBaseKey(RegistryHive.CurrentUser, RegistryView.Registry32);
+                    baseKey = RegistryKey.OpenBaseKey(RegistryHive.CurrentUser, RegistryView.Registry32);
                 }
 
-                RegistryKey key = userMode.OpenSubKey(keyPath);
+                RegistryKey key = baseKey.OpenSubKey(keyPath);
                 if (key == null || key.GetValue("HISetting") == null)
                 {
                     if (Environment.Is64BitOperatingSystem)
                     {
-                        userMode = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64);
+                        baseKey = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64);
                     }
                     else
                     {
-                        userMode = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32);
+                        baseKey = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32);
                     }
-                    key = userMode.OpenSubKey(keyPath);
+                    key = baseKey.OpenSubKey(keyPath);
 
                     HISetting hi = HISetting.Instance;
 
@@ -874,8 +874,8 @@ namespace Cynozo.HI.Adapter
             }
 
             new CursorEx();
-            var HIHelper = new HIHelper();
-            var hpioRe = HIHelper.SearchHPIO_P2k(add.HPINumber, add.Surname);
+            var helper = new HIHelper();
+            var hpioRe = helper.SearchHPIO_P2k(add.HPINumber, add.Surname);
             if (hpioRe != null)
             {
                 if (!hpioRe.HasError)
@@ -1514,8 +1514,7 @@ namespace Cynozo.HI.Adapter
 
                 if (!string.IsNullOrEmpty(HPIONumber))
                 {
-                    string hipono = HPIONumber.Trim();
-                    result = hpio.IdentifierSearch(hipono);
+                    result = hpio.IdentifierSearch(HPIONumber.Trim());
 
                     if (result != null)
                     {
@@ -2457,8 +2456,7 @@ namespace Cynozo.HI.Adapter
                 LocalId = patient.PatientId.ToString(),
                 DVA = patient.VeteranNum
             };
-            IHIResult pReturnedTmp = SearchIHI(cr);
-            return pReturnedTmp;
+            return SearchIHI(cr);
         }
         
         private IHIResult SearchIHI2Validate(string sIHINumber, Talmevik.Core.Dal.Patient patient)
@@ -2475,8 +2473,7 @@ namespace Cynozo.HI.Adapter
                 LocalId = patient.ContactGUID.ToString(),
                 DVA = patient.VeteranNum
             };
-            IHIResult pReturnedTmp = SearchIHI(cr);
-            return pReturnedTmp;
+            return SearchIHI(cr);
         }
 
 
@@ -2564,7 +2561,7 @@ namespace Cynozo.HI.Adapter
                 AddHIBackup(objTmp.IHINumber, objTmp.IHINumberStatus, objTmp.IHIRecordStatus,
                     String.Empty, patient.OldID.HasValue ? patient.OldID.Value : 0, patient.SurName, patient.FirstName, patient.Dob.HasValue ? patient.Dob.Value.ToString("dd/MM/yyyy") : string.Empty, strNumberStatus, patient.ContactGUID);
             }
-            var p = Talmevik.Core.Dal.CoreCommon.Instance.CoreContext.Contacts.OfType<Talmevik.Core.Dal.Patient>().Where(parameters => parameters.ContactGUID == patient.ContactGUID).FirstOrDefault();
+            var p = Talmevik.Core.Dal.CoreCommon.Instance.CoreContext.Contacts.OfType<Talmevik.Core.Dal.Patient>().Where(c => c.ContactGUID == patient.ContactGUID).FirstOrDefault();
             p.HI.IHINumber = objTmp.IHINumber;
             p.HI.IHINumberStatus = objTmp.IHINumberStatus;
             p.HI.IHIRecordStatus = objTmp.IHIRecordStatus;
@@ -2636,8 +2633,8 @@ namespace Cynozo.HI.Adapter
                             SaveInformationReturnedFromHI(ret, messes, _ihiBatchSearch.LastSoapRequestMessageID, _ihiBatchSearch.HIServiceOperation, _ihiBatchSearch.HIServiceVersion);
                             if (messes != null && messes.serviceMessage.Count() > 0)
                             {
-                                string strCodeTM = messes.serviceMessage[0].code;
-                                if (strCodeTM == "01606" || strCodeTM == "01611" || strCodeTM == "01612")
+                                string strCode = messes.serviceMessage[0].code;
+                                if (strCode == "01606" || strCode == "01611" || strCode == "01612")
                                 {
                                     ret.IHIResolvedStatus = "Resolved";
                                 }
@@ -2691,7 +2688,7 @@ namespace Cynozo.HI.Adapter
                                         Guid ID = Guid.Empty;
                                         if (Guid.TryParse(crs[i].LocalId, out ID))
                                         {
-                                            var patient = Talmevik.Core.Dal.CoreCommon.Instance.CoreContext.Contacts.OfType<Talmevik.Core.Dal.Patient>().Where(parameters => parameters.ContactGUID == ID).FirstOrDefault();
+                                            var patient = Talmevik.Core.Dal.CoreCommon.Instance.CoreContext.Contacts.OfType<Talmevik.Core.Dal.Patient>().Where(c => c.ContactGUID == ID).FirstOrDefault();
                                             if(patient!=null)
                                             {
                                                 patient.IHIUnresolvedDate=DateTime.Now;
