@@ -39,7 +39,7 @@ namespace Cynozo.HI.Adapter
                     // The partial hook runs before the change is reported. A hook with no body is
                     // removed at compile time. If a hook body throws, _ID keeps its old value and
                     // no notification is sent.
-                    on_IDChanging(value);
+                    OnIDChanging(value);
                     // The changing/changed pair lets the change tracker record the original value
                     // before the field moves. The string must exactly match the mapped property
                     // name.
@@ -48,13 +48,13 @@ namespace Cynozo.HI.Adapter
                     // happens here.
                     _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("ID");
-                    on_IDChanged();
+                    OnIDChanged();
                 }
             }
         }
         private global::System.Int32 _ID;
-        partial void on_IDChanging(global::System.Int32 value);
-        partial void on_IDChanged();
+        partial void OnIDChanging(global::System.Int32 value);
+        partial void OnIDChanged();
     
         [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
@@ -68,19 +68,19 @@ namespace Cynozo.HI.Adapter
             {
                 // Non-key setters have no equality guard. Assigning the same value still reports a
                 // change, so a tracked entity gets Surname marked modified anyway.
-                on_SurnameChanging(value);
+                OnSurnameChanging(value);
                 ReportPropertyChanging("Surname");
                 // Passing true lets a null through. The same call with false throws
                 // ConstraintException on null. Every text column on Address is nullable, so
                 // clearing any of them is allowed.
                 _Surname = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Surname");
-                on_SurnameChanged();
+                OnSurnameChanged();
             }
         }
         private global::System.String _Surname;
-        partial void on_SurnameChanging(global::System.String value);
-        partial void on_SurnameChanged();
+        partial void OnSurnameChanging(global::System.String value);
+        partial void OnSurnameChanged();
     
         [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
@@ -92,16 +92,16 @@ namespace Cynozo.HI.Adapter
             }
             set
             {
-                on_First_NameChanging(value);
+                OnFirst_NameChanging(value);
                 ReportPropertyChanging("First_Name");
                 _First_Name = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("First_Name");
-                on_First_NameChanged();
+                OnFirst_NameChanged();
             }
         }
         private global::System.String _First_Name;
-        partial void on_First_NameChanging(global::System.String value);
-        partial void on_First_NameChanged();
+        partial void OnFirst_NameChanging(global::System.String value);
+        partial void OnFirst_NameChanged();
     
         [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
@@ -113,16 +113,16 @@ namespace Cynozo.HI.Adapter
             }
             set
             {
-                on_TitleChanging(value);
+                OnTitleChanging(value);
                 ReportPropertyChanging("Title");
                 _Title = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Title");
-                on_TitleChanged();
+                OnTitleChanged();
             }
         }
         private global::System.String _Title;
-        partial void on_TitleChanging(global::System.String value);
-        partial void on_TitleChanged();
+        partial void OnTitleChanging(global::System.String value);
+        partial void OnTitleChanged();
     
         [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
@@ -134,16 +134,16 @@ namespace Cynozo.HI.Adapter
             }
             set
             {
-                on_InitialsChanging(value);
+                OnInitialsChanging(value);
                 ReportPropertyChanging("Initials");
                 _Initials = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Initials");
-                on_InitialsChanged();
+                OnInitialsChanged();
             }
         }
         private global::System.String _Initials;
-        partial void on_InitialsChanging(global::System.String value);
-        partial void on_InitialsChanged();
+        partial void OnInitialsChanging(global::System.String value);
+        partial void OnInitialsChanged();
     
         [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
@@ -155,16 +155,16 @@ namespace Cynozo.HI.Adapter
             }
             set
             {
-                on_SexChanging(value);
+                OnSexChanging(value);
                 ReportPropertyChanging("Sex");
                 _Sex = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Sex");
-                on_SexChanged();
+                OnSexChanged();
             }
         }
         private global::System.String _Sex;
-        partial void on_SexChanging(global::System.String value);
-        partial void on_SexChanged();
+        partial void OnSexChanging(global::System.String value);
+        partial void OnSexChanged();
     
         [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
@@ -176,16 +176,16 @@ namespace Cynozo.HI.Adapter
             }
             set
             {
-                on_TelephoneChanging(value);
+                OnTelephoneChanging(value);
                 ReportPropertyChanging("Telephone");
                 _Telephone = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Telephone");
-                on_TelephoneChanged();
+                OnTelephoneChanged();
             }
         }
         private global::System.String _Telephone;
-        partial void on_TelephoneChanging(global::System.String value);
-        partial void on_TelephoneChanged();
+        partial void OnTelephoneChanging(global::System.String value);
+        partial void OnTelephoneChanged();
     
         [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
@@ -197,18 +197,18 @@ namespace Cynozo.HI.Adapter
             }
             set
             {
-                on_Birth_DateChanging(value);
+                OnBirth_DateChanging(value);
                 ReportPropertyChanging("Birth_Date");
                 // For Nullable<DateTime>, SetValidValue passes the value straight through. No date
                 // range is checked in this setter.
                 _Birth_Date = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("Birth_Date");
-                on_Birth_DateChanged();
+                OnBirth_DateChanged();
             }
         }
         private global::System.Nullable<global::System.DateTime> _Birth_Date;
-        partial void on_Birth_DateChanging(global::System.Nullable<global::System.DateTime> value);
-        partial void on_Birth_DateChanged();
+        partial void OnBirth_DateChanging(global::System.Nullable<global::System.DateTime> value);
+        partial void OnBirth_DateChanged();
     
         [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
@@ -220,16 +220,16 @@ namespace Cynozo.HI.Adapter
             }
             set
             {
-                on_Address_Line_1Changing(value);
+                OnAddress_Line_1Changing(value);
                 ReportPropertyChanging("Address_Line_1");
                 _Address_Line_1 = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Address_Line_1");
-                on_Address_Line_1Changed();
+                OnAddress_Line_1Changed();
             }
         }
         private global::System.String _Address_Line_1;
-        partial void on_Address_Line_1Changing(global::System.String value);
-        partial void on_Address_Line_1Changed();
+        partial void OnAddress_Line_1Changing(global::System.String value);
+        partial void OnAddress_Line_1Changed();
     
         [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
@@ -241,16 +241,16 @@ namespace Cynozo.HI.Adapter
             }
             set
             {
-                on_Address_Line_2Changing(value);
+                OnAddress_Line_2Changing(value);
                 ReportPropertyChanging("Address_Line_2");
                 _Address_Line_2 = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Address_Line_2");
-                on_Address_Line_2Changed();
+                OnAddress_Line_2Changed();
             }
         }
         private global::System.String _Address_Line_2;
-        partial void on_Address_Line_2Changing(global::System.String value);
-        partial void on_Address_Line_2Changed();
+        partial void OnAddress_Line_2Changing(global::System.String value);
+        partial void OnAddress_Line_2Changed();
     
         [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
@@ -262,16 +262,16 @@ namespace Cynozo.HI.Adapter
             }
             set
             {
-                on_SuburbChanging(value);
+                OnSuburbChanging(value);
                 ReportPropertyChanging("Suburb");
                 _Suburb = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Suburb");
-                on_SuburbChanged();
+                OnSuburbChanged();
             }
         }
         private global::System.String _Suburb;
-        partial void on_SuburbChanging(global::System.String value);
-        partial void on_SuburbChanged();
+        partial void OnSuburbChanging(global::System.String value);
+        partial void OnSuburbChanged();
     
         [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
@@ -283,16 +283,16 @@ namespace Cynozo.HI.Adapter
             }
             set
             {
-                on_StateChanging(value);
+                OnStateChanging(value);
                 ReportPropertyChanging("State");
                 _State = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("State");
-                on_StateChanged();
+                OnStateChanged();
             }
         }
         private global::System.String _State;
-        partial void on_StateChanging(global::System.String value);
-        partial void on_StateChanged();
+        partial void OnStateChanging(global::System.String value);
+        partial void OnStateChanged();
     
         [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
@@ -304,16 +304,16 @@ namespace Cynozo.HI.Adapter
             }
             set
             {
-                on_PostcodeChanging(value);
+                OnPostcodeChanging(value);
                 ReportPropertyChanging("Postcode");
                 _Postcode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Postcode");
-                on_PostcodeChanged();
+                OnPostcodeChanged();
             }
         }
         private global::System.String _Postcode;
-        partial void on_PostcodeChanging(global::System.String value);
-        partial void on_PostcodeChanged();
+        partial void OnPostcodeChanging(global::System.String value);
+        partial void OnPostcodeChanged();
     
         [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
@@ -325,16 +325,16 @@ namespace Cynozo.HI.Adapter
             }
             set
             {
-                on_OrgDetailChanging(value);
+                OnOrgDetailChanging(value);
                 ReportPropertyChanging("OrgDetail");
                 _OrgDetail = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("OrgDetail");
-                on_OrgDetailChanged();
+                OnOrgDetailChanged();
             }
         }
         private global::System.String _OrgDetail;
-        partial void on_OrgDetailChanging(global::System.String value);
-        partial void on_OrgDetailChanged();
+        partial void OnOrgDetailChanging(global::System.String value);
+        partial void OnOrgDetailChanged();
     
         [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
@@ -346,16 +346,16 @@ namespace Cynozo.HI.Adapter
             }
             set
             {
-                on_HPITypeChanging(value);
+                OnHPITypeChanging(value);
                 ReportPropertyChanging("HPIType");
                 _HPIType = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("HPIType");
-                on_HPITypeChanged();
+                OnHPITypeChanged();
             }
         }
         private global::System.String _HPIType;
-        partial void on_HPITypeChanging(global::System.String value);
-        partial void on_HPITypeChanged();
+        partial void OnHPITypeChanging(global::System.String value);
+        partial void OnHPITypeChanged();
     
         [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
@@ -367,18 +367,18 @@ namespace Cynozo.HI.Adapter
             }
             set
             {
-                on_HPINumberChanging(value);
+                OnHPINumberChanging(value);
                 ReportPropertyChanging("HPINumber");
                 // HPINumber is stored as text with no format or length check in this setter.
                 // Whatever string is assigned is what gets saved.
                 _HPINumber = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("HPINumber");
-                on_HPINumberChanged();
+                OnHPINumberChanged();
             }
         }
         private global::System.String _HPINumber;
-        partial void on_HPINumberChanging(global::System.String value);
-        partial void on_HPINumberChanged();
+        partial void OnHPINumberChanging(global::System.String value);
+        partial void OnHPINumberChanged();
     
         [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
@@ -390,16 +390,16 @@ namespace Cynozo.HI.Adapter
             }
             set
             {
-                on_ProviderTypeCodeChanging(value);
+                OnProviderTypeCodeChanging(value);
                 ReportPropertyChanging("ProviderTypeCode");
                 _ProviderTypeCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("ProviderTypeCode");
-                on_ProviderTypeCodeChanged();
+                OnProviderTypeCodeChanged();
             }
         }
         private global::System.String _ProviderTypeCode;
-        partial void on_ProviderTypeCodeChanging(global::System.String value);
-        partial void on_ProviderTypeCodeChanged();
+        partial void OnProviderTypeCodeChanging(global::System.String value);
+        partial void OnProviderTypeCodeChanged();
 
         /// <summary>
         /// THIAddrOrgs and THIAddrOrgsByOrg belong to two separate associations with THIAddrOrg. A

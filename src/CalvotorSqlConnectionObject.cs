@@ -41,29 +41,29 @@ namespace Cynozo.HI.Adapter
         public static string BuildConnectionString(string datasource, string catalog, bool intergratedSecutity, string username, string password)
         {
 
-            SqlConnectionStringBuilder connectionString = new SqlConnectionStringBuilder();
-            connectionString.DataSource = datasource;
-            connectionString.InitialCatalog = catalog;
+            SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder();
+            builder.DataSource = datasource;
+            builder.InitialCatalog = catalog;
 
             // With integrated security the Windows account is used, so the user name and password
             // are cleared and never carried into the stored string.
             if (intergratedSecutity)
             {
-                connectionString.IntegratedSecurity = true;
-                connectionString.UserID = "";
-                connectionString.Password = "";
+                builder.IntegratedSecurity = true;
+                builder.UserID = "";
+                builder.Password = "";
             }
             else
             {
-                connectionString.IntegratedSecurity = false;
-                connectionString.UserID = username;
-                connectionString.Password = password;
+                builder.IntegratedSecurity = false;
+                builder.UserID = username;
+                builder.Password = password;
             }
 
             // The built string is also stored, because the parameterless OpenConection overloads
             // and every method built on them read the static ConnectionString.
-            CalvotorSqlConnectionObject.ConnectionString = connectionString.ConnectionString;
-            return connectionString.ConnectionString;
+            CalvotorSqlConnectionObject.ConnectionString = builder.ConnectionString;
+            return builder.ConnectionString;
         }
 
         public static bool CheckConnection(string datasource, string catalog, bool intergratedSecutity, string username, string password)
@@ -367,8 +367,8 @@ namespace Cynozo.HI.Adapter
                         {
                             // A scalar result of "0" from an EXEC batch counts as failure, and the
                             // shared transaction is rolled back.
-                            object obj1 = ReturnSingleField(obj.ToString(), conn);
-                            if (obj1 != null && obj1.ToString() == "0")
+                            object execResult = ReturnSingleField(obj.ToString(), conn);
+                            if (execResult != null && execResult.ToString() == "0")
                             {
                                 P2kGeneralUtils.ShowErrorMessage(Environment.NewLine + obj.ToString(), eErrroLevel.Error);
                                 Rollback();
@@ -454,8 +454,8 @@ namespace Cynozo.HI.Adapter
                             // The convert script runs outside the shared transaction, each batch
                             // on its own new connection with no timeout. Batches that ran before a
                             // failure stay applied.
-                            object obj1 = ReturnSingleField(obj.ToString(), 0);
-                            if (obj1 != null && obj1.ToString() == "0")
+                            object execResult = ReturnSingleField(obj.ToString(), 0);
+                            if (execResult != null && execResult.ToString() == "0")
                             {
                                 P2kGeneralUtils.ShowErrorMessage(Environment.NewLine + obj.ToString(), eErrroLevel.Error);
                                 return false;
@@ -526,8 +526,8 @@ namespace Cynozo.HI.Adapter
                 {
                     if (obj.ToString().Substring(0, 4).ToUpper() == "EXEC")
                     {
-                        object obj1 = ReturnSingleField(obj.ToString(), conn);
-                        if (obj1 != null && obj1.ToString() == "0")
+                        object execResult = ReturnSingleField(obj.ToString(), conn);
+                        if (execResult != null && execResult.ToString() == "0")
                         {
                             P2kGeneralUtils.ShowErrorMessage(Environment.NewLine + obj.ToString(), eErrroLevel.Error);
                             Rollback();
@@ -608,8 +608,8 @@ namespace Cynozo.HI.Adapter
                     {
                         if (obj.ToString().Substring(0, 4).ToUpper() == "EXEC")
                         {
-                            object obj1 = ReturnSingleField(obj.ToString(), conn);
-                            if (obj1 != null && obj1.ToString() == "0")
+                            object execResult = ReturnSingleField(obj.ToString(), conn);
+                            if (execResult != null && execResult.ToString() == "0")
                             {
                                 P2kGeneralUtils.ShowErrorMessage(Environment.NewLine + obj.ToString(), eErrroLevel.Error);
                                 Rollback();

@@ -219,10 +219,10 @@ namespace Cynozo.HI.Adapter
             if (errorDetail.serviceMessage.Count() > 0)
             {
                 String nextLine = System.Environment.NewLine;
-                ServiceMessageType e1 = errorDetail.serviceMessage[0];
-                result.AppendFormat("{0}Code = {1}", nextLine, e1.code);
-                result.AppendFormat("{0}Serverity = {1}", nextLine, e1.severity);
-                result.AppendFormat("{0}Reason = {1}", nextLine, e1.reason);
+                ServiceMessageType firstMessage = errorDetail.serviceMessage[0];
+                result.AppendFormat("{0}Code = {1}", nextLine, firstMessage.code);
+                result.AppendFormat("{0}Serverity = {1}", nextLine, firstMessage.severity);
+                result.AppendFormat("{0}Reason = {1}", nextLine, firstMessage.reason);
             }
             return result.ToString();
         }
@@ -236,8 +236,8 @@ namespace Cynozo.HI.Adapter
         {
             if (HISetting.HITransctionLog())
             {
-                String m_LogRequest = "[{0}]=[{1}]";
-                LogService.Logger.Info(String.Format(m_LogRequest, tag, log));
+                String logFormat = "[{0}]=[{1}]";
+                LogService.Logger.Info(String.Format(logFormat, tag, log));
             }
             return true;
         }

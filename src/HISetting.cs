@@ -376,7 +376,7 @@ namespace Cynozo.HI.Adapter
                 var searcher = new ManagementObjectSearcher("select * from win32_share where type=0 and Path like '%Practice%'");
                 foreach (ManagementObject share in searcher.Get())
                 {
-                    serverDir = serverDir = @"\\" + Environment.MachineName + "\\" + share["Name"].ToString() + "\\";
+                    serverDir = @"\\" + Environment.MachineName + "\\" + share["Name"].ToString() + "\\";
                     return serverDir;
                 }
             }

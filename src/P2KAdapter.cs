@@ -29,8 +29,7 @@ namespace Cynozo.HI.Adapter
                 // is reported as not valid without a call.
                 if ((!string.IsNullOrEmpty(hpoi)) && (hpoi.Length == 16))
                 {
-                    string errorMsg = string.Empty;
-                    HIHelper helper = new HIHelper(username, errorMsg, "", false);
+                    HIHelper helper = new HIHelper(username, "", "", false);
                     ret = helper.ValidateHINumber(hpoi);
                 }
 
