@@ -37,9 +37,9 @@ namespace Cynozo.HI.Adapter
         /// True also expands the practitioner rows under each organisation; false collapses every
         /// row.
         /// </summary>
-        public void ExpandAll(bool flag)
+        public void ExpandAll(bool expand)
         {
-            if (flag) grdSearchResult.Rows.ExpandAll(true);
+            if (expand) grdSearchResult.Rows.ExpandAll(true);
             else grdSearchResult.Rows.CollapseAll(true);
         }
 

@@ -365,23 +365,23 @@ namespace Cynozo.HI.Adapter
                             (p.IHINumberStatus ?? "") != (p.HISIHINumberStatus ?? "") ||
                             (p.IHIRecordStatus ?? "") != (p.HISIHIRecordStatus ?? "")))
                             {
-                                IHIResult results = new IHIResult();
-                                results.IHINumber = p.HISIHINumber;
-                                results.IHINumberStatus = p.HISIHINumberStatus;
-                                results.IHIRecordStatus = p.HISIHIRecordStatus;
-                                results.IHIResolvedStatus = p.IHIResolvedStatus;
-                                results.Dob = p.DOB;
-                                results.Dod = p.Dod;
-                                results.DVA = p.DVA;
-                                results.Firstname = p.givenName;
-                                results.Surname = p.familyName;
-                                results.MCN = p.MCN;
-                                results.IRN = p.Irn;
-                                results.Sex = p.Sex;
+                                IHIResult result = new IHIResult();
+                                result.IHINumber = p.HISIHINumber;
+                                result.IHINumberStatus = p.HISIHINumberStatus;
+                                result.IHIRecordStatus = p.HISIHIRecordStatus;
+                                result.IHIResolvedStatus = p.IHIResolvedStatus;
+                                result.Dob = p.DOB;
+                                result.Dod = p.Dod;
+                                result.DVA = p.DVA;
+                                result.Firstname = p.givenName;
+                                result.Surname = p.familyName;
+                                result.MCN = p.MCN;
+                                result.IRN = p.Irn;
+                                result.Sex = p.Sex;
 
                                 // This call reports failure only through res; an empty res means
                                 // success.
-                                _helper.ValidateOrUpdatePatient(cxt, localPatient, results, chkAlwayUpdateUnvalidate.Checked, false, ref res);
+                                _helper.ValidateOrUpdatePatient(cxt, localPatient, result, chkAlwayUpdateUnvalidate.Checked, false, ref res);
                                 if (res != string.Empty)
                                 {
                                     fail++;
@@ -494,23 +494,23 @@ namespace Cynozo.HI.Adapter
                             (p.IHINumberStatus ?? "") != (p.HISIHINumberStatus ?? "") ||
                             (p.IHIRecordStatus ?? "") != (p.HISIHIRecordStatus ?? "")))
                             {
-                                IHIResult results = new IHIResult();
-                                results.IHINumber = p.HISIHINumber;
-                                results.IHINumberStatus = p.HISIHINumberStatus;
-                                results.IHIRecordStatus = p.HISIHIRecordStatus;
-                                results.IHIResolvedStatus = p.IHIResolvedStatus;
-                                results.Dob = p.DOB;
-                                results.Dod = p.Dod;
-                                results.DVA = p.DVA;
-                                results.Firstname = p.givenName;
-                                results.Surname = p.familyName;
-                                results.MCN = p.MCN;
-                                results.IRN = p.Irn;
-                                results.Sex = p.Sex;
+                                IHIResult result = new IHIResult();
+                                result.IHINumber = p.HISIHINumber;
+                                result.IHINumberStatus = p.HISIHINumberStatus;
+                                result.IHIRecordStatus = p.HISIHIRecordStatus;
+                                result.IHIResolvedStatus = p.IHIResolvedStatus;
+                                result.Dob = p.DOB;
+                                result.Dod = p.Dod;
+                                result.DVA = p.DVA;
+                                result.Firstname = p.givenName;
+                                result.Surname = p.familyName;
+                                result.MCN = p.MCN;
+                                result.IRN = p.Irn;
+                                result.Sex = p.Sex;
 
                                 // Writes through the other store's context instead of the one
                                 // fetched at the top of this method.
-                                _helper.ValidateOrUpdatePatient(Talmevik.Core.Dal.CoreCommon.Instance.CoreContext, localPatient, results, chkAlwayUpdateUnvalidate.Checked, false, ref res);
+                                _helper.ValidateOrUpdatePatient(Talmevik.Core.Dal.CoreCommon.Instance.CoreContext, localPatient, result, chkAlwayUpdateUnvalidate.Checked, false, ref res);
                                 if (res != string.Empty)
                                 {
                                     fail++;

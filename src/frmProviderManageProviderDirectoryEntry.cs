@@ -252,35 +252,35 @@ namespace Cynozo.HI.Adapter
         /// </summary>
         ProviderDirectoryIndividualEntryRecord BuildIndividualEnrty()
         {
-            string s1 = txtIAdditionalComments.Text;
-            string s2 = txtIAddressExternalID.Text;
-            string s3 = txtICLientRef.Text;
-            string s4 = txtIExternalIdentifier.Text;
-            string s5 = txtINameExternalID.Text;
-            string s6 = txtIPriorityNumber.Text;
-            bool b1 = chkIDisplay.Checked;
-            bool b2 = chkIDisplayPersonalDetails.Checked;
+            string additionalComments = txtIAdditionalComments.Text;
+            string addressExternalIdText = txtIAddressExternalID.Text;
+            string clientRef = txtICLientRef.Text;
+            string externalIdentifierText = txtIExternalIdentifier.Text;
+            string nameExternalIdText = txtINameExternalID.Text;
+            string priorityNumberText = txtIPriorityNumber.Text;
+            bool display = chkIDisplay.Checked;
+            bool displayPersonalDetails = chkIDisplayPersonalDetails.Checked;
             int temp;
-            IList<int> lTemp = null;
+            IList<int> ids = null;
             ProviderDirectoryIndividualEntryRecord p = new ProviderDirectoryIndividualEntryRecord();
-            p.additionalComments = s1;
-            if (int.TryParse(s2, out temp))
+            p.additionalComments = additionalComments;
+            if (int.TryParse(addressExternalIdText, out temp))
                 p.addressExternalId = temp;
-            p.clientRef = s3;
-            p.display = b1;
-            p.displayPersonalDetails = b2;
-            lTemp = GetListIntValue(gridIElectronicComunuicationExternalID);
-            if (lTemp != null)
-                p.electronicCommunicationExternalId = lTemp.ToArray<int>();
-            if (int.TryParse(s4, out temp))
+            p.clientRef = clientRef;
+            p.display = display;
+            p.displayPersonalDetails = displayPersonalDetails;
+            ids = GetListIntValue(gridIElectronicComunuicationExternalID);
+            if (ids != null)
+                p.electronicCommunicationExternalId = ids.ToArray<int>();
+            if (int.TryParse(externalIdentifierText, out temp))
                 p.externalIdentifier = temp;
-            if (int.TryParse(s5, out temp))
+            if (int.TryParse(nameExternalIdText, out temp))
                 p.nameExternalId = temp;
-            if (int.TryParse(s6, out temp))
+            if (int.TryParse(priorityNumberText, out temp))
                 p.priorityNumber = temp;
-            lTemp = GetListIntValue(gridIProviderTypeExternalID);
-            if (lTemp != null)
-                p.providerTypeExternalId = lTemp.ToArray();
+            ids = GetListIntValue(gridIProviderTypeExternalID);
+            if (ids != null)
+                p.providerTypeExternalId = ids.ToArray();
             // Side effect: this refreshes the list of individual entries to delete. The submit
             // handler reads _iDelList only after this call, so the call has to come first.
             _iDelList = GetListIntValue(gridIDelIndividualEntries);
@@ -292,40 +292,40 @@ namespace Cynozo.HI.Adapter
         /// </summary>
         ProviderDirectoryOrganisationEntryRecord BuildorganisationEntry()
         {
-            string s1 = txtOAdditionalComments.Text;
-            string s2 = txtOAddressExternalID.Text;
-            string s3 = txtOClientRef.Text;
-            string s4 = txtOExternalEdentifier.Text;
-            string s5 = txtONameExternalID.Text;
-            string s6 = txtOPriorityNumber.Text;
-            bool b1 = chkODisplay.Checked;
-            bool b2 = chkODisplayPersonalDetails.Checked;
+            string additionalComments = txtOAdditionalComments.Text;
+            string addressExternalIdText = txtOAddressExternalID.Text;
+            string clientRef = txtOClientRef.Text;
+            string externalIdentifierText = txtOExternalEdentifier.Text;
+            string nameExternalIdText = txtONameExternalID.Text;
+            string priorityNumberText = txtOPriorityNumber.Text;
+            bool display = chkODisplay.Checked;
+            bool displayPrivateDetails = chkODisplayPersonalDetails.Checked;
             int temp;
-            IList<int> lTemp = null;
+            IList<int> ids = null;
             ProviderDirectoryOrganisationEntryRecord p = new ProviderDirectoryOrganisationEntryRecord();
-            p.additionalComments = s1;
-            if (int.TryParse(s2, out temp))
+            p.additionalComments = additionalComments;
+            if (int.TryParse(addressExternalIdText, out temp))
                 p.addressExternalId = temp;
-            p.clientRef = s3;
-            p.display = b1;
+            p.clientRef = clientRef;
+            p.display = display;
             // The organisation record has displayPrivateDetails, which is filled from the checkbox
             // named PersonalDetails, matching the "Display Private Details" label.
-            p.displayPrivateDetails = b2;
-            lTemp = GetListIntValue(gridOElectronicCommunicationExternalID);
-            if (lTemp != null)
-                p.electronicCommunicationExternalId = lTemp.ToArray();
-            if (int.TryParse(s4, out temp))
+            p.displayPrivateDetails = displayPrivateDetails;
+            ids = GetListIntValue(gridOElectronicCommunicationExternalID);
+            if (ids != null)
+                p.electronicCommunicationExternalId = ids.ToArray();
+            if (int.TryParse(externalIdentifierText, out temp))
                 p.externalIdentifier = temp;
-            if (int.TryParse(s5, out temp))
+            if (int.TryParse(nameExternalIdText, out temp))
                 p.nameExternalId = temp;
-            if (int.TryParse(s6, out temp))
+            if (int.TryParse(priorityNumberText, out temp))
                 p.priorityNumber = temp;
-            lTemp = GetListIntValue(gridOEndpointLocatorServiceExternalID);
-            if (lTemp != null)
-                p.endpointLocatorServiceExternalId = lTemp.ToArray();
-            lTemp = GetListIntValue(gridOOrganisationServiceExternalID);
-            if (lTemp != null)
-                p.organisationServiceExternalId = lTemp.ToArray();
+            ids = GetListIntValue(gridOEndpointLocatorServiceExternalID);
+            if (ids != null)
+                p.endpointLocatorServiceExternalId = ids.ToArray();
+            ids = GetListIntValue(gridOOrganisationServiceExternalID);
+            if (ids != null)
+                p.organisationServiceExternalId = ids.ToArray();
             // Refreshes _oDelList for btnOSubmit_Click, which reads it after this call returns.
             _oDelList = GetListIntValue(gridODelOrganisationEntries);
             return p;
@@ -357,15 +357,15 @@ namespace Cynozo.HI.Adapter
         /// </summary>
         private void btnISubmit_Click(object sender, EventArgs e)
         {
-            ProviderDirectoryIndividualEntryRecord[] i = new ProviderDirectoryIndividualEntryRecord[1];
-            i[0] = BuildIndividualEnrty();
+            ProviderDirectoryIndividualEntryRecord[] entries = new ProviderDirectoryIndividualEntryRecord[1];
+            entries[0] = BuildIndividualEnrty();
             // The qualified identifier is the typed text appended to the fixed namespace. An empty
             // box sends the namespace alone.
-            string s = "http://ns.electronichealth.net.au/id/hi/hpii/1.0/" + txtIQualifiedIdentifier.Text;
-            int[] lTemp = null;
+            string qualifiedIdentifier = "http://ns.electronichealth.net.au/id/hi/hpii/1.0/" + txtIQualifiedIdentifier.Text;
+            int[] deleteIds = null;
             if (_iDelList != null)
-                lTemp = _iDelList.ToArray();
-            manageProviderDirectoryEntryResponse  result = _objHelper.RunManageProviderDirectoryEntry(s, i, null, lTemp, null);
+                deleteIds = _iDelList.ToArray();
+            manageProviderDirectoryEntryResponse  result = _objHelper.RunManageProviderDirectoryEntry(qualifiedIdentifier, entries, null, deleteIds, null);
             // A null response is treated as a failure, and the reason is read from the helper's
             // LastError.
             if (result == null)
@@ -401,14 +401,14 @@ namespace Cynozo.HI.Adapter
         /// </summary>
         private void btnOSubmit_Click(object sender, EventArgs e)
         {
-            ProviderDirectoryOrganisationEntryRecord[] i = new ProviderDirectoryOrganisationEntryRecord[1];
-            i[0] = BuildorganisationEntry();
+            ProviderDirectoryOrganisationEntryRecord[] entries = new ProviderDirectoryOrganisationEntryRecord[1];
+            entries[0] = BuildorganisationEntry();
 
-            string s = "http://ns.electronichealth.net.au/id/hi/hpio/1.0/" + txtOQualifiedIdentifier.Text;
-            int[] lTemp = null;
+            string qualifiedIdentifier = "http://ns.electronichealth.net.au/id/hi/hpio/1.0/" + txtOQualifiedIdentifier.Text;
+            int[] deleteIds = null;
             if (_oDelList != null)
-                lTemp = _oDelList.ToArray();
-            manageProviderDirectoryEntryResponse result = _objHelper.RunManageProviderDirectoryEntry(s, null, i, null, lTemp);
+                deleteIds = _oDelList.ToArray();
+            manageProviderDirectoryEntryResponse result = _objHelper.RunManageProviderDirectoryEntry(qualifiedIdentifier, null, entries, null, deleteIds);
             if (result == null)
             {
                 ShowError();
@@ -424,9 +424,9 @@ namespace Cynozo.HI.Adapter
         /// </summary>
         private void TestResult()
         {
-            manageProviderDirectoryEntryResponse temp = new manageProviderDirectoryEntryResponse();
-            temp.manageProviderDirectoryEntryResult = new manageProviderDirectoryEntryResult();
-            var item = temp.manageProviderDirectoryEntryResult;
+            manageProviderDirectoryEntryResponse response = new manageProviderDirectoryEntryResponse();
+            response.manageProviderDirectoryEntryResult = new manageProviderDirectoryEntryResult();
+            var item = response.manageProviderDirectoryEntryResult;
             item.individualEntryResponses = new DetailsResponseType[3];
             item.individualEntryResponses[0] = new DetailsResponseType();
             item.individualEntryResponses[1] = new DetailsResponseType();
@@ -454,7 +454,7 @@ namespace Cynozo.HI.Adapter
             item.serviceMessages.serviceMessage[1].code = "Info 234";
             item.serviceMessages.serviceMessage[1].reason = "Found data on HI service";
             item.serviceMessages.serviceMessage[1].severity = SeverityType.Info;
-            ShowResult(temp);
+            ShowResult(response);
         }
 
         /// <summary>
