@@ -61,13 +61,11 @@ namespace Cynozo.HI.Adapter
                     cr.IHINumber = "http://ns.electronichealth.net.au/id/hi/ihi/1.0/" + cr.IHINumber;
                 }
 
-                string ihi = cr.IHINumber;
-
                 //Check to see if the search cr is at least sufficiently filled to be a basic match
                 if (cr.CanSearchBasic())
                 {
                     //Build the basic request
-                    search.ihiNumber = ihi;
+                    search.ihiNumber = cr.IHINumber;
 
                     if(!string.IsNullOrEmpty(cr.GivenName))
                         search.givenName = cr.GivenName;

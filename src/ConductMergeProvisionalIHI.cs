@@ -15,7 +15,7 @@ namespace Cynozo.HI.Adapter
         /// Both numbers are sent under the IHI namespace, so callers pass bare numbers; a number
         /// that already has the prefix would be prefixed twice.
         /// </summary>
-        private const string _pathHPIINumeber = "http://ns.electronichealth.net.au/id/hi/ihi/1.0/"; 
+        private const string _pathIHINumber = "http://ns.electronichealth.net.au/id/hi/ihi/1.0/"; 
         /// <summary> HI service endpoint/client </summary>        
         private ConsumerMergeProvisionalIHIClient client;
 
@@ -49,8 +49,8 @@ namespace Cynozo.HI.Adapter
         public mergeProvisionalIHIResponse MergeProvisionalII(string mergeProvisionIHI1, string mergeProvisionIHI2)
         {
             string[] mergeProvisionalIHIs = new string[2];
-            mergeProvisionalIHIs[0] = _pathHPIINumeber + mergeProvisionIHI1;
-            mergeProvisionalIHIs[1] = _pathHPIINumeber + mergeProvisionIHI2;
+            mergeProvisionalIHIs[0] = _pathIHINumber + mergeProvisionIHI1;
+            mergeProvisionalIHIs[1] = _pathIHINumber + mergeProvisionIHI2;
             return client.MergeProvisionalIHI(mergeProvisionalIHIs);
         }
 

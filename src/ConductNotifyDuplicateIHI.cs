@@ -13,7 +13,7 @@ namespace Cynozo.HI.Adapter
         /// <summary>
         /// The prefix is added with no check, so the arguments must be bare IHI numbers.
         /// </summary>
-        private const string _pathHPIINumeber = "http://ns.electronichealth.net.au/id/hi/ihi/1.0/"; 
+        private const string _pathIHINumber = "http://ns.electronichealth.net.au/id/hi/ihi/1.0/"; 
         /// <summary> HI service endpoint/client </summary>        
         private ConsumerNotifyDuplicateIHIClient client;
 
@@ -50,8 +50,8 @@ namespace Cynozo.HI.Adapter
         public notifyDuplicateIHIResponse NotifyDuplicateIHI(string ihiNumber1, string ihiNumber2, string comment)
         {
             var ihiNumbers = new string[2];
-            ihiNumbers[0] = _pathHPIINumeber+ihiNumber1;
-            ihiNumbers[1] = _pathHPIINumeber+ihiNumber2;
+            ihiNumbers[0] = _pathIHINumber+ihiNumber1;
+            ihiNumbers[1] = _pathIHINumber+ihiNumber2;
             notifyDuplicateIHI notifyDuplicateIHI = new notifyDuplicateIHI() { ihiNumber = ihiNumbers, comment = comment };
             return client.NotifyDuplicateIHI(notifyDuplicateIHI);
         }

@@ -13,7 +13,7 @@ namespace Cynozo.HI.Adapter
         /// <summary>
         /// Prepended to the bare number without any Luhn or format check.
         /// </summary>
-        private const string _pathHPIINumeber = "http://ns.electronichealth.net.au/id/hi/ihi/1.0/";
+        private const string _pathIHINumber = "http://ns.electronichealth.net.au/id/hi/ihi/1.0/";
         /// <summary> HI service endpoint/client </summary>        
         private ConsumerNotifyReplicaIHIClient client;
 
@@ -47,7 +47,7 @@ namespace Cynozo.HI.Adapter
         {
             // A null ihiNumber still yields the bare prefix, since string concatenation treats
             // null as empty.
-            notifyReplicaIHI notifyReplicaIHI = new notifyReplicaIHI() { ihiNumber = _pathHPIINumeber + ihiNumber, comment = comment };
+            notifyReplicaIHI notifyReplicaIHI = new notifyReplicaIHI() { ihiNumber = _pathIHINumber + ihiNumber, comment = comment };
             return client.NotifyReplicaIHI(notifyReplicaIHI);
         }
 

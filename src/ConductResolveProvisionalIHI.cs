@@ -15,7 +15,7 @@ namespace Cynozo.HI.Adapter
         /// Identifiers are sent as this namespace URI followed by the bare number, so callers pass
         /// the number without any prefix.
         /// </summary>
-        private const string _pathHPIINumeber = "http://ns.electronichealth.net.au/id/hi/ihi/1.0/";
+        private const string _pathIHINumber = "http://ns.electronichealth.net.au/id/hi/ihi/1.0/";
         private ConsumerResolveProvisionalIHIClient client;
         private ProductType product;
         private QualifiedId user;
@@ -40,7 +40,7 @@ namespace Cynozo.HI.Adapter
            , bool sourceOfDeathNotificationSpecified, IndividualNameUsageType usage, string familyName, string[] givenName, AddressType address, BirthOrderType birthOrder, bool birthOrderSpecified, BirthPluralityType birthPlurality, bool birthPluralitySpecified, ConditionalUseType conditionalUse, bool conditionalUseSpecified, DateTime dateOfBirth, DateAccuracyIndicatorType dateOfBirthAccuracyIndicator, DateTime dateOfDeath, DateAccuracyIndicatorType dateOfDeathAccuracyIndicator, bool dateOfDeathAccuracyIndicatorSpecified, bool dateOfDeathSpecified, ElectronicCommunicationType[] electronicCommunication
             )
         {
-            var searchCriteria = new resolveProvisionalIHI
+            var request = new resolveProvisionalIHI
             {
                 address = address,
                 birthOrder = birthOrder,
@@ -58,7 +58,7 @@ namespace Cynozo.HI.Adapter
                 electronicCommunication = electronicCommunication,
                 familyName = familyName,
                 givenName = givenName,
-                ihiNumber = (_pathHPIINumeber + ihiNumber),
+                ihiNumber = (_pathIHINumber + ihiNumber),
                 nameSuffix = nameSuffix,
                 nameSuffixSpecified = nameSuffixSpecified,
                 nameTitle = nameTitle,
@@ -69,7 +69,7 @@ namespace Cynozo.HI.Adapter
                 usage = usage
             };
             // Unlike the search classes, this call does not log the SOAP request or response.
-            return client.ResolveProvisionalIHI(searchCriteria);
+            return client.ResolveProvisionalIHI(request);
         }
 
         /// <summary>

@@ -55,9 +55,7 @@ namespace Cynozo.HI.Adapter
                 givenName = givenName
             };
             // Service faults and other exceptions reach the caller, which reports them.
-            createProvisionalIHIResponse provIHIResponse = client.CreateProvisionalIHI(createProvisionalIHI);
-
-            return provIHIResponse;
+            return client.CreateProvisionalIHI(createProvisionalIHI);
         }
 
         /// <summary>

@@ -55,9 +55,7 @@ namespace Cynozo.HI.Adapter
             if (givenName != null)
                 req.givenName = new string[] { givenName };
             // Service faults and other exceptions reach the caller, which reports them.
-            createUnverifiedIHIResponse unverIHIResponse = client.CreateUnverifiedIHI(req);
-
-            return unverIHIResponse;
+            return client.CreateUnverifiedIHI(req);
         }
 
         /// <summary>

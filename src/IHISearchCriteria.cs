@@ -95,9 +95,9 @@ namespace Cynozo.HI.Adapter
         {
             // Without an IRN the given name becomes required; with an IRN it may be empty. This
             // matches search types 1 to 3 in the CanSearch message.
-            bool isValidIrn = string.IsNullOrEmpty(IRN) ? true : false;
+            bool isIrnEmpty = string.IsNullOrEmpty(IRN) ? true : false;
             return (!string.IsNullOrEmpty(MCN) && Nehta.VendorLibrary.Common.Validation.IsValidMedicare(MCN)
-                && CanSearchDetail(!isValidIrn));
+                && CanSearchDetail(!isIrnEmpty));
         }
 
         /// <summary>
